@@ -1,6 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
-using GallaDex.CardsUtility.BBCommonStaticFunctions;
+using static GallaDex.CardsUtility.BBCommonStaticFunctions;
 
 public partial class BotsSettings : MonoBehaviour
 {

@@ -5,15 +5,6 @@ using GallaDex.CardsUtility;
 public partial class BotsSettings : MonoBehaviour
 {
     /// <summary>
-    /// Static, so one code is shared by every BotsSettings instance. It must be set before loading
-    /// when isDailyChallenge is true.
-    /// </summary>
-    public static int dailyChallengeFilesCode;
-    public bool isDailyChallenge;
-    public bool debugData;
-    public TextAsset fullHouseAsset;
-    public List<HighCardCheckTypeHighCardBasedOncards> fullHouseCheckTypeHighCardBasedOncards;
-    /// <summary>
     /// Fills fullHouseCheckTypeHighCardBasedOncards from the rule text. Each record overwrites one
     /// style-and-block slot of the entry chosen by its card count. Records are applied in file
     /// order, so a later record with the same card count, style and block replaces an earlier one.

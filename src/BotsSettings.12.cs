@@ -1,5 +1,5 @@
 using System;
-using GallaDex.CardsUtility.BBCommonStaticFunctions;
+using static GallaDex.CardsUtility.BBCommonStaticFunctions;
 using UnityEngine;
 using UnityEngine.UI;
 

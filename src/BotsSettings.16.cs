@@ -1,7 +1,7 @@
 using System;
 using UnityEngine;
 using UnityEngine.UI;
-using GallaDex.CardsUtility.BBCommonStaticFunctions;
+using static GallaDex.CardsUtility.BBCommonStaticFunctions;
 
 public partial class BotsSettings : MonoBehaviour
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using GallaDex.CardsUtility.BBCommonStaticFunctions;
+using static GallaDex.CardsUtility.BBCommonStaticFunctions;
 
 public partial class BotsSettings : MonoBehaviour
 {

@@ -204,4 +204,54 @@ public partial class BotsSettings : MonoBehaviour
         //list
         newTopBotsSettings.Add(newData);
     }
+
+    /// <summary>
+    /// Fills newTopBotsSettings from the BotsFileData files, one file per difficulty and card
+    /// count. Every file gives an entry for each bot style, group value and hand result, so
+    /// getNewBotsResponse finds one for any combination. A file that is missing from Resources
+    /// throws here.
+    /// </summary>
+    void loadNewBotsData()
+    {
+        string[,] files = new string[,]
+        {
+            { botsFileData.fileForCards_1_GreenHorn, botsFileData.fileForCards_2_GreenHorn, botsFileData.fileForCards_3_GreenHorn, botsFileData.fileForCards_4_GreenHorn, botsFileData.fileForCards_More_GreenHorn },
+            { botsFileData.fileForCards_1_CowBoy, botsFileData.fileForCards_2_CowBoy, botsFileData.fileForCards_3_CowBoy, botsFileData.fileForCards_4_CowBoy, botsFileData.fileForCards_More_CowBoy },
+            { botsFileData.fileForCards_1_OutLaw, botsFileData.fileForCards_2_OutLaw, botsFileData.fileForCards_3_OutLaw, botsFileData.fileForCards_4_OutLaw, botsFileData.fileForCards_More_OutLaw },
+            { botsFileData.fileForCards_1_Legend, botsFileData.fileForCards_2_Legend, botsFileData.fileForCards_3_Legend, botsFileData.fileForCards_4_Legend, botsFileData.fileForCards_More_Legend }
+        };
+        // The ten hand results the files name (getLinesValue has a key only for these).
+        CardsCheckingController.CardsResultType[] results = new CardsCheckingController.CardsResultType[]
+        {
+            CardsCheckingController.CardsResultType.HighCard,
+            CardsCheckingController.CardsResultType.Pair,
+            CardsCheckingController.CardsResultType.TwoPair,
+            CardsCheckingController.CardsResultType.ThreeOfAKind,
+            CardsCheckingController.CardsResultType.Straight,
+            CardsCheckingController.CardsResultType.Flush,
+            CardsCheckingController.CardsResultType.FullHouse,
+            CardsCheckingController.CardsResultType.FourOfKind,
+            CardsCheckingController.CardsResultType.StraightFlush,
+            CardsCheckingController.CardsResultType.RoyalFlush
+        };
+
+        // Rows follow BotTypeDifficulty and columns BotCardsToCheckNumber, in enum order.
+        for (int difficulty = 0; difficulty < 4; difficulty++)
+        {
+            for (int cards = 0; cards < 5; cards++)
+            {
+                string currentFileData = ((TextAsset)Resources.Load(files[difficulty, cards], typeof(TextAsset))).text;
+                foreach (BotType botType in System.Enum.GetValues(typeof(BotType)))
+                {
+                    foreach (HighCardGroupValue groupValue in System.Enum.GetValues(typeof(HighCardGroupValue)))
+                    {
+                        foreach (CardsCheckingController.CardsResultType result in results)
+                        {
+                            insertNewBotsData(result, botType, (BotTypeDifficulty)difficulty, groupValue, (BotCardsToCheckNumber)cards, currentFileData);
+                        }
+                    }
+                }
+            }
+        }
+    }
 }

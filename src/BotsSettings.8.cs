@@ -1,4 +1,4 @@
-using GallaDex.CardsUtility.BBCommonStaticFunctions;
+using static GallaDex.CardsUtility.BBCommonStaticFunctions;
 using UnityEngine;
 using System.Linq;
 

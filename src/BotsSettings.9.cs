@@ -1,4 +1,3 @@
-using Cards;
 using UnityEngine;
 
 public partial class BotsSettings : MonoBehaviour

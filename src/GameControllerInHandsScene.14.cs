@@ -4,7 +4,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using GallaDex.CardsUtility;
 using UnityEngine.SceneManagement;
-using Facebook.Unity;
 
 public partial class GameControllerInHandsScene : MonoBehaviour {
 
@@ -180,7 +179,7 @@ public partial class GameControllerInHandsScene : MonoBehaviour {
 		// Different betting panels END
 	}
 
-	public enum LastHumanBetType {ButtonPopUpMakeNormalBetBET, ButtonPopUpMakeNormalBetFOLD, ButtonPopUpMakeNormalBetRAISE_100, ButtonPopUpMakeNormalBetRAISE_80, ButtonPopUpMakeNormalBetRAISE_60, ButtonPopUpMakeNormalBetRAISE_40, ButtonPopUpMakeNormalBetRAISE_20, ButtonPopUpMakeNormalBetSEE};
+	public enum LastHumanBetType {ButtonPopUpMakeNormalBetBET, ButtonPopUpMakeNormalBetFOLD, ButtonPopUpMakeNormalBetRAISE_100, ButtonPopUpMakeNormalBetRAISE_80, ButtonPopUpMakeNormalBetRAISE_60, ButtonPopUpMakeNormalBetRAISE_40, ButtonPopUpMakeNormalBetRAISE_20, ButtonPopUpMakeNormalBetSEE, NONE};
 
 	#endregion
 

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using UnityEngine.SceneManagement;
 using UnityEngine.Video;
-using UnityEngine.Networking;
 using System;
 using UnityEngine.UI;
 using GallaDex.CardsUtility;

@@ -261,7 +261,7 @@ public partial class GameControllerInHandsScene : MonoBehaviour
                 gotResponseFromPlayer = true;
                 break;
             case "ButtonGoGetCoins":
-                GallaDex.CardsUtility.BBLoading.sceneToLoad = "GetCoinsScene";
+                BBLoading.sceneToLoad = "GetCoinsScene";
                 SceneManager.LoadSceneAsync("Loading");
                 break;
             case "ButtonPopUpRoundEndsNewOne":

@@ -23,9 +23,9 @@ public partial class GameControllerInHandsScene : MonoBehaviour
 
 
         float currentBetChip = tennesseHandHelper.currentBetOnTablePot;
-        // The first player still in the hand (NeedToPlay or OutForCoinsEndingHand) is the winner;
+        // The first player still in the hand (InGame or OutForCoinsEndingHand) is the winner;
         // Find returns null when nobody is in either state.
-        LocalGamePlayerDataController.AllPlayersPlayerData winner = playerDataController.allPlayersPlayerDataList.Find(item => item.playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.NeedToPlay || item.playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand);
+        LocalGamePlayerDataController.AllPlayersPlayerData winner = playerDataController.allPlayersPlayerDataList.Find(item => item.playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame || item.playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand);
 
         if(winner == null)
         {

@@ -78,7 +78,7 @@ public partial class GameControllerInHandsScene : MonoBehaviour {
 			List<bool> playerAvailableStatus= new List<bool>();
 			List<int> availableIdx=new List<int>();
 			// Assumes exactly five seats, indexed 0 to 4. Only OutForCoins counts as unavailable
-			// here. A seat in OutForCoinsEndingHand, StandUp or Fold still counts as seated for
+			// here. A seat in InGame, OutForCoinsEndingHand or Fold still counts as seated for
 			// the rotation.
 			for (int i = 0; i<5;i++){
 				if (playerDataController.allPlayersPlayerDataList[i].playerStateOnTable
@@ -633,7 +633,7 @@ public partial class GameControllerInHandsScene : MonoBehaviour {
 		}
 		
 		// gotHumanOut decides between the game-over branch and the next-hand or end-of-tournament
-		// branch. noBotsInGame counts seats in StandUp, OutForCoinsEndingHand or Fold. A count
+		// branch. noBotsInGame counts seats in InGame, OutForCoinsEndingHand or Fold. A count
 		// under 3 ends the tournament.
 		bool gotHumanOut=false;
 		int noBotsInGame=0;
@@ -660,7 +660,7 @@ public partial class GameControllerInHandsScene : MonoBehaviour {
 				gotHumanOut=true;
 			}
 			if (playerDataController.allPlayersPlayerDataList[child].playerStateOnTable
-						   == LocalGamePlayerDataController.PlayerStateOnTable.StandUp
+						   == LocalGamePlayerDataController.PlayerStateOnTable.InGame
 			    || playerDataController.allPlayersPlayerDataList[child].playerStateOnTable
 				   == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand
 				|| playerDataController.allPlayersPlayerDataList[child].playerStateOnTable

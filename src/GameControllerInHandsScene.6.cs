@@ -4,14 +4,7 @@ using GallaDex.CardsUtility;
 using UnityEngine;
 using UnityEngine.UI;
 using GallaDex.CoinsSystem;
-using GallaDex.PopUpSystem;
-using GallaDex.RequestUtils;
-using GallaDex.Utility;
-using FBPath = Facebook.Unity.FB;
-using FBUnity = Facebook.Unity;
-using UnityEngine.EventSystems;
 using UnityEngine.SceneManagement;
-using GallaDex.RemoteCommands;
 
 
 
@@ -521,7 +514,7 @@ public partial class GameControllerInHandsScene : MonoBehaviour
 		LeaderBoardsController.updateHandPlayed();
 		LeaderBoardsController.LeaderBoardMessage[] theMessage = new LeaderBoardsController.LeaderBoardMessage[]{LeaderBoardsController.LeaderBoardMessage.Percentage};
 		StartCoroutine(leaderBoardsController.gotHandEndsUpdateRankingHub(theMessage));
-		StartCoroutine(setLastPlayerBetValue(true, tennesseHandHelper.currentUnderGun, true, false));
+		StartCoroutine(setLastPlayerBetValue(true, tennesseHandHelper.currentUnderGun, true, false, 0f, false));
 		GetComponent<GameHandMenOverBoard>().resetOnRestart();
 		gameHandStopped = false;
 

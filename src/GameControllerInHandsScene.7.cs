@@ -3,7 +3,6 @@ using GallaDex.CoinsSystem;
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Tekly.ExtensionMethods;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
@@ -15,7 +14,7 @@ public partial class GameControllerInHandsScene : MonoBehaviour
         // Resets the countdown speed, which is static and may still hold a value from an earlier
         // scene.
         GameHandMenOverBoard.contDownSpeed = 1f;
-        variousUIComponents.TextPlayerTotalCoins.text = CardsUtility.BBChipController.getCashValueFromFloatStatic(CoinsSystemScriptable.static_getPlayerCoins());
+        variousUIComponents.TextPlayerTotalCoins.text = BBChipController.getCashValueFromFloatStatic(CoinsSystemScriptable.static_getPlayerCoins());
         setMusicBackgoung();
         setScreenPositions();
         // The test path replays a fixed hand and skips all the mode, blind and bot setup below.
@@ -94,7 +93,7 @@ public partial class GameControllerInHandsScene : MonoBehaviour
             StartCoroutine(leaderBoardsController.gotHandEndsUpdateRankingHub(new LeaderBoardsController.LeaderBoardMessage[] { LeaderBoardsController.LeaderBoardMessage.Percentage }));
         }
 
-        StartCoroutine(setLastPlayerBetValue(true, tennesseHandHelper.currentUnderGun, true));
+        StartCoroutine(setLastPlayerBetValue(true, tennesseHandHelper.currentUnderGun, true, false, 0f, false));
         // This wait gives the opening UI and the last-bet coroutine time to settle before bot
         // styles are set.
         yield return new WaitForSeconds(2f);

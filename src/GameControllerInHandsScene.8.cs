@@ -6,7 +6,6 @@ using System.Diagnostics;
 using System.Globalization;
 using System.Linq;
 using UnityEngine;
-using UnityEngine.Networking;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using static LocalGamePlayerDataController;
@@ -81,7 +80,7 @@ public partial class GameControllerInHandsScene : MonoBehaviour
         {
             BBCommonStaticFunctions.setStartedDailyChallenge();
         }
-        StartCoroutine(setLastPlayerBetValue(true, tennesseHandHelper.currentUnderGun, true, false));
+        StartCoroutine(setLastPlayerBetValue(true, tennesseHandHelper.currentUnderGun, true, false, 0f, false));
 
         for (int i = 0; i < playerDataController.allPlayersPlayerDataList.Count; i++)
         {

@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.Linq;
 using GallaDex.CardsUtility;
 using static GallaDex.CardsUtility.DataContainerScriptable;
-using UnityEngine.EventSystems;
 
 public partial class GameControllerInHandsScene : MonoBehaviour
 {
@@ -15,7 +14,7 @@ public partial class GameControllerInHandsScene : MonoBehaviour
     /// still in the game has put in the same amount this phase. Pass true only on the first call.
     /// Repeat calls keep the phase settings and only pick the next player to act.
     /// </summary>
-    IEnumerator executeBettingForHolePhase(bool updateMainSettings)
+    IEnumerator executeBettingForHolePhase(bool updateMainSettings = true)
     {
 
         bool isHuman = false;
@@ -497,7 +496,7 @@ public partial class GameControllerInHandsScene : MonoBehaviour
         for (int i = 0; i < playerDataController.allPlayersPlayerDataList.Count; i++)
         {
             // Any in-game player below the top amount means the round must go round again.
-            if (playerDataController.allPlayersPlayerDataList[i].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InTheGame && playerDataController.allPlayersPlayerDataList[i].coinsCurrentBettedLastPhase != maxAmount)
+            if (playerDataController.allPlayersPlayerDataList[i].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame && playerDataController.allPlayersPlayerDataList[i].coinsCurrentBettedLastPhase != maxAmount)
             {
                 canMoveOn = false;
                 break;
@@ -509,7 +508,7 @@ public partial class GameControllerInHandsScene : MonoBehaviour
 
             // With fewer than two players left in the game or out for coins, the hand cannot
             // continue. It is stopped instead of asking for more bets.
-            if (playerDataController.allPlayersPlayerDataList.FindAll(item => item.playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InTheGame || item.playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand).Count < 2)
+            if (playerDataController.allPlayersPlayerDataList.FindAll(item => item.playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame || item.playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand).Count < 2)
             {
                 StartCoroutine(executeCantPlayeGameHand());
 
@@ -585,7 +584,7 @@ public partial class GameControllerInHandsScene : MonoBehaviour
         else
         {
             Debug.Log(playerDataController.allPlayersPlayerDataList[2].playerStateOnTable + ")===================*********========================= setDiscardGroup disableAll : " + disableAll);
-            if (playerDataController.allPlayersPlayerDataList[2].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InTheGame || playerDataController.allPlayersPlayerDataList[2].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)
+            if (playerDataController.allPlayersPlayerDataList[2].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame || playerDataController.allPlayersPlayerDataList[2].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)
             {
             // These three hand types show only the first four discard buttons and hide the fifth,
             // so the list needs at least five entries. Other types show all of them.

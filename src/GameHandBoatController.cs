@@ -20,7 +20,7 @@ public class GameHandBoatController : MonoBehaviour {
     /// One call handles one player's turn in the BOAT phase and then recurses for the next turn;
     /// true only on the first call of the phase to set up the round.
     /// </summary>
-    public IEnumerator executeBettingForBoatPhase(bool updateMainSettings) {
+    public IEnumerator executeBettingForBoatPhase(bool updateMainSettings = true) {
 
         Debug.Log("=================================================== BOAT EXECUTION=========================================");
         bool isCurrentPlayerHuman = false;

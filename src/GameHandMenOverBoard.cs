@@ -206,7 +206,7 @@ public class GameHandMenOverBoard : MonoBehaviour {
         }
     }
 
-    public IEnumerator executeMenOverBoatPhase(bool updateMainSettings) {
+    public IEnumerator executeMenOverBoatPhase(bool updateMainSettings = true) {
 
         Debug.Log("=================================================== MEN OVER BOARD EXECUTION========================================= updateMainSettings : " + updateMainSettings);
         this.gameController.setDealerBouble(true, "MEN OVERBOARD", false, true);
@@ -218,10 +218,10 @@ public class GameHandMenOverBoard : MonoBehaviour {
         if (updateMainSettings) {
 
             // The round's first player is looked up through isTheFirstPlayerOnRound. That player
-            // keeps the turn only if still Playing or OutForCoinsEndingHand; otherwise the helper
+            // keeps the turn only if still InGame or OutForCoinsEndingHand; otherwise the helper
             // looks for the next one.
             currentUnderGun = gameController.playerDataController.allPlayersPlayerDataList.Find(item => item.isTheFirstPlayerOnRound)._posOnTable;
-            if ((this.gameController.playerDataController.allPlayersPlayerDataList[currentUnderGun].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.Playing) || (this.gameController.playerDataController.allPlayersPlayerDataList[currentUnderGun].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)) {
+            if ((this.gameController.playerDataController.allPlayersPlayerDataList[currentUnderGun].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame) || (this.gameController.playerDataController.allPlayersPlayerDataList[currentUnderGun].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)) {
 
                 this.tennesseHandHelper.currentUnderGun = currentUnderGun;
             }
@@ -357,7 +357,7 @@ public class GameHandMenOverBoard : MonoBehaviour {
 
         for (i = 0; i < activeList.Count; i++) {
 
-            if ((activeList[i].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.Playing) || (activeList[i].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)) {
+            if ((activeList[i].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame) || (activeList[i].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)) {
 
                 yield return new WaitForSeconds(2.0f);
                 Debug.Log("#################################################### tennesseHandHelper.currentUnderGun #################################################### : " + tennesseHandHelper.currentUnderGun);
@@ -537,7 +537,7 @@ public class GameHandMenOverBoard : MonoBehaviour {
         List<BBcard> cardsToDiscard = new List<BBcard>();
         int firstCards = 0;
 
-        if ((this.gameController.playerDataController.allPlayersPlayerDataList[first].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.Playing) || (this.gameController.playerDataController.allPlayersPlayerDataList[first].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)) {
+        if ((this.gameController.playerDataController.allPlayersPlayerDataList[first].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame) || (this.gameController.playerDataController.allPlayersPlayerDataList[first].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)) {
 
             // A random pause of 0.01 to 0.1 seconds before each bot acts spreads the discards so
             // they do not all land at once.
@@ -612,7 +612,7 @@ public class GameHandMenOverBoard : MonoBehaviour {
 
         int secondCards = 0;
 
-        if ((this.gameController.playerDataController.allPlayersPlayerDataList[second].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.Playing) || (this.gameController.playerDataController.allPlayersPlayerDataList[second].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)) {
+        if ((this.gameController.playerDataController.allPlayersPlayerDataList[second].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame) || (this.gameController.playerDataController.allPlayersPlayerDataList[second].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)) {
 
             yield return new WaitForSeconds(Random.Range(0.01f, 0.1f));
             switch (gameController.playerDataController.allPlayersPlayerDataList[second].playingStyle) {
@@ -680,7 +680,7 @@ public class GameHandMenOverBoard : MonoBehaviour {
 
         int thirdCards = 0;
 
-        if ((this.gameController.playerDataController.allPlayersPlayerDataList[third].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.Playing) || (this.gameController.playerDataController.allPlayersPlayerDataList[third].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)) {
+        if ((this.gameController.playerDataController.allPlayersPlayerDataList[third].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame) || (this.gameController.playerDataController.allPlayersPlayerDataList[third].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)) {
 
             yield return new WaitForSeconds(Random.Range(0.01f, 0.1f));
             switch (gameController.playerDataController.allPlayersPlayerDataList[third].playingStyle) {
@@ -748,7 +748,7 @@ public class GameHandMenOverBoard : MonoBehaviour {
 
         int fourthCards = 0;
 
-        if ((this.gameController.playerDataController.allPlayersPlayerDataList[fourth].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.Playing) || (this.gameController.playerDataController.allPlayersPlayerDataList[fourth].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)) {
+        if ((this.gameController.playerDataController.allPlayersPlayerDataList[fourth].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame) || (this.gameController.playerDataController.allPlayersPlayerDataList[fourth].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)) {
 
             yield return new WaitForSeconds(Random.Range(0.01f, 0.1f));
             switch (gameController.playerDataController.allPlayersPlayerDataList[fourth].playingStyle) {

@@ -28,7 +28,7 @@ public class GameHandRiverController : MonoBehaviour
     /// Pass true only for the first pass of the river: it picks the first actor, sets the last
     /// player and resets the round; recursive passes pass false.
     /// </summary>
-    public IEnumerator executeBettingForRiverPhase(bool updateMainSettings)
+    public IEnumerator executeBettingForRiverPhase(bool updateMainSettings = true)
     {
         Debug.Log( "=================================================== RIVER EXECUTION=========================================");
 
@@ -42,7 +42,7 @@ public class GameHandRiverController : MonoBehaviour
             // index is then used to index the list, so seat order and list order must match.
             int lastPlayerPosOnTable = gameController.playerDataController.allPlayersPlayerDataList
                 .Find(item=>item.isTheFirstPlayerOnRound)._posOnTable;
-            if (gameController.playerDataController.allPlayersPlayerDataList[lastPlayerPosOnTable].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForHandPhase)
+            if (gameController.playerDataController.allPlayersPlayerDataList[lastPlayerPosOnTable].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame)
             {
                 tennesseHandHelper.currentUnderGun = lastPlayerPosOnTable;
             }
@@ -142,7 +142,7 @@ public class GameHandRiverController : MonoBehaviour
             {
                 // Fewer than two players still in the hand (active or out of coins) stops the hand
                 // instead of recursing.
-                if (gameController.playerDataController.allPlayersPlayerDataList.FindAll(item => item.playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForHandPhase ||
+                if (gameController.playerDataController.allPlayersPlayerDataList.FindAll(item => item.playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame ||
            item.playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand).Count < 2)
                 {
 
@@ -165,7 +165,7 @@ public class GameHandRiverController : MonoBehaviour
             {
 
                 // Only active players must match; folded players are skipped.
-                if (gameController.playerDataController.allPlayersPlayerDataList[i].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForHandPhase)
+                if (gameController.playerDataController.allPlayersPlayerDataList[i].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame)
                 {
                     if (gameController.playerDataController.allPlayersPlayerDataList[i].coinsCurrentBettedLastPhase != maxCoinsBetted)
                     {
@@ -181,7 +181,7 @@ public class GameHandRiverController : MonoBehaviour
             // nests one more coroutine.
             if (!allPlayersHaveCallOrFold)
                 {
-                if (gameController.playerDataController.allPlayersPlayerDataList.FindAll(item => item.playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForHandPhase ||
+                if (gameController.playerDataController.allPlayersPlayerDataList.FindAll(item => item.playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame ||
                 item.playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand).Count < 2)
                     {
 

@@ -109,7 +109,7 @@ public class GameHandShowDown : MonoBehaviour
 	/// final board. With justTest set, the phase change, the bot card reveal and the end-of-round
 	/// panel are all skipped, and only the ranking and payout UI run.
 	/// </summary>
-	public IEnumerator executeShowDownPhase(bool updateMainSettings, bool justTest = false)
+	public IEnumerator executeShowDownPhase(bool updateMainSettings = true, bool justTest = false)
 	{
 		Debug.Log("=================================================== SHOW DOWN EXECUTION========================================="); 
 		gameController.executeSetSpeedUp("DEACTIVATE_BUTTON");
@@ -134,14 +134,14 @@ public class GameHandShowDown : MonoBehaviour
 			}
 
 			// Human cards are never flipped here. A bot's cards are turned face up only when its
-			// state is None, OutForCoins or OutForCoinsEndingHand, so bots in any other state stay
+			// state is InGame, OutForCoins or OutForCoinsEndingHand, so bots in any other state stay
 			// hidden.
 			for (int i = 0; i < gameController.playerDataController.allPlayersPlayerDataList.Count; i++)
 			{
 				if (gameController.playerDataController.allPlayersPlayerDataList[i].isHuman) { }
 				else
 				{
-					if ((gameController.playerDataController.allPlayersPlayerDataList[i].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.None)
+					if ((gameController.playerDataController.allPlayersPlayerDataList[i].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame)
 						|| (gameController.playerDataController.allPlayersPlayerDataList[i].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoins)
 						|| (gameController.playerDataController.allPlayersPlayerDataList[i].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)
 					)

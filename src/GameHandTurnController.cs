@@ -28,7 +28,7 @@ public class GameHandTurnController : MonoBehaviour
     /// and marks the round as a checking round. Recursive calls pass false and take the first
     /// active player instead.
     /// </summary>
-    public IEnumerator executeBettingForTurnPhase(bool updateMainSettings)
+    public IEnumerator executeBettingForTurnPhase(bool updateMainSettings = true)
     {
         Debug.Log("=================================================== TURN EXECUTION=========================================");
         bool isHumanValue = false;
@@ -63,7 +63,7 @@ public class GameHandTurnController : MonoBehaviour
             }
 
             // -1 from setting the last player aborts the round without any betting.
-            if (tennesseHandHelper.setlastPlayerOnRound(tennesseHandHelper.currentUnderGun) == -1)
+            if (tennesseHandHelper.setlastPlayerOnRound(tennesseHandHelper.currentUnderGun, false) == -1)
             {
                 yield break;
             }

@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using GallaDex.BountyHuntersData;
 using GallaDex.CoinsSystem;
 using System.Collections;
 using System.Collections.Generic;

@@ -323,8 +323,8 @@ public class TennesseHandHelper : MonoBehaviour
         for (int x = 0; x < cardsTGPos.Count; x++)
         {
             // Boat cards also go to seats that are OutForCoinsEndingHand. The first deal, by
-            // contrast, gives cards only to seats that are In.
-            if (gameController.playerDataController.allPlayersPlayerDataList[cardsTGPos[x]].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.In
+            // contrast, gives cards only to seats that are InGame.
+            if (gameController.playerDataController.allPlayersPlayerDataList[cardsTGPos[x]].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame
                 || gameController.playerDataController.allPlayersPlayerDataList[cardsTGPos[x]].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)
             {
                 if (gameController.playerDataController.allPlayersPlayerDataList[cardsTGPos[x]].isHuman)
@@ -453,7 +453,7 @@ public class TennesseHandHelper : MonoBehaviour
 
         for (int x = 0; x < cardsTGPos.Count; x++)
         {
-            if (gameController.playerDataController.allPlayersPlayerDataList[cardsTGPos[x]].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.In)
+            if (gameController.playerDataController.allPlayersPlayerDataList[cardsTGPos[x]].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame)
             {
                 if (gameController.playerDataController.allPlayersPlayerDataList[cardsTGPos[x]].isHuman)
                 {
@@ -477,7 +477,7 @@ public class TennesseHandHelper : MonoBehaviour
         }
         for (int x = 0; x < cardsTGPos.Count; x++)
         {
-            if (gameController.playerDataController.allPlayersPlayerDataList[cardsTGPos[x]].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.In)
+            if (gameController.playerDataController.allPlayersPlayerDataList[cardsTGPos[x]].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame)
             {
                 if (gameController.playerDataController.allPlayersPlayerDataList[cardsTGPos[x]].isHuman)
                 {
@@ -496,7 +496,7 @@ public class TennesseHandHelper : MonoBehaviour
         }
         for (int x = 0; x < cardsTGPos.Count; x++)
         {
-            if (gameController.playerDataController.allPlayersPlayerDataList[cardsTGPos[x]].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.In)
+            if (gameController.playerDataController.allPlayersPlayerDataList[cardsTGPos[x]].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame)
             {
                 if (gameController.playerDataController.allPlayersPlayerDataList[cardsTGPos[x]].isHuman)
                 {
@@ -515,7 +515,7 @@ public class TennesseHandHelper : MonoBehaviour
         }
         for (int x = 0; x < cardsTGPos.Count; x++)
         {
-            if (gameController.playerDataController.allPlayersPlayerDataList[cardsTGPos[x]].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.In)
+            if (gameController.playerDataController.allPlayersPlayerDataList[cardsTGPos[x]].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame)
             {
                 if (gameController.playerDataController.allPlayersPlayerDataList[cardsTGPos[x]].isHuman)
                 {
@@ -599,7 +599,7 @@ public class TennesseHandHelper : MonoBehaviour
             // 
             // check for no others in the game
             // 
-            if (gameController.playerDataController.allPlayersPlayerDataList.FindAll(item => item.playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.In || item.playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand).Count == 1)
+            if (gameController.playerDataController.allPlayersPlayerDataList.FindAll(item => item.playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame || item.playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand).Count == 1)
             {
                 gameController.gameHandStopped = true;
                 StartCoroutine(gameController.executeCantPlayeGameHand());
@@ -694,7 +694,7 @@ public class TennesseHandHelper : MonoBehaviour
     /// <returns></returns>
     public int getCurrentUnderGunAfterHandPhase(int regularFirstPlayer)
     {
-        // -100 means that no other seat is In or OutForCoinsEndingHand, or that the input was
+        // -100 means that no other seat is InGame or OutForCoinsEndingHand, or that the input was
         // outside 0..4.
         int returnedValue = -100;
 
@@ -704,110 +704,110 @@ public class TennesseHandHelper : MonoBehaviour
         switch (regularFirstPlayer)
         {
             case 0:
-                if (gameController.playerDataController.allPlayersPlayerDataList[1].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.In
+                if (gameController.playerDataController.allPlayersPlayerDataList[1].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame
                     || gameController.playerDataController.allPlayersPlayerDataList[1].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)
                 {
                     returnedValue = 1;
                 }
-                else if (gameController.playerDataController.allPlayersPlayerDataList[2].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.In
+                else if (gameController.playerDataController.allPlayersPlayerDataList[2].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame
                     || gameController.playerDataController.allPlayersPlayerDataList[2].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)
                 {
                     returnedValue = 2;
                 }
-                else if (gameController.playerDataController.allPlayersPlayerDataList[3].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.In
+                else if (gameController.playerDataController.allPlayersPlayerDataList[3].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame
                     || gameController.playerDataController.allPlayersPlayerDataList[3].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)
                 {
                     returnedValue = 3;
                 }
-                else if (gameController.playerDataController.allPlayersPlayerDataList[4].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.In
+                else if (gameController.playerDataController.allPlayersPlayerDataList[4].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame
                     || gameController.playerDataController.allPlayersPlayerDataList[4].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)
                 {
                     returnedValue = 4;
                 }
                 break;
             case 1:
-                if (gameController.playerDataController.allPlayersPlayerDataList[2].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.In
+                if (gameController.playerDataController.allPlayersPlayerDataList[2].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame
                     || gameController.playerDataController.allPlayersPlayerDataList[2].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)
                 {
                     returnedValue = 2;
                 }
-                else if (gameController.playerDataController.allPlayersPlayerDataList[3].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.In
+                else if (gameController.playerDataController.allPlayersPlayerDataList[3].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame
                     || gameController.playerDataController.allPlayersPlayerDataList[3].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)
                 {
                     returnedValue = 3;
                 }
-                else if (gameController.playerDataController.allPlayersPlayerDataList[4].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.In
+                else if (gameController.playerDataController.allPlayersPlayerDataList[4].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame
                     || gameController.playerDataController.allPlayersPlayerDataList[4].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)
                 {
                     returnedValue = 4;
                 }
-                else if (gameController.playerDataController.allPlayersPlayerDataList[0].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.In
+                else if (gameController.playerDataController.allPlayersPlayerDataList[0].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame
                     || gameController.playerDataController.allPlayersPlayerDataList[0].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)
                 {
                     returnedValue = 0;
                 }
                 break;
             case 2:
-                if (gameController.playerDataController.allPlayersPlayerDataList[3].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.In
+                if (gameController.playerDataController.allPlayersPlayerDataList[3].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame
                     || gameController.playerDataController.allPlayersPlayerDataList[3].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)
                 {
                     returnedValue = 3;
                 }
-                else if (gameController.playerDataController.allPlayersPlayerDataList[4].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.In
+                else if (gameController.playerDataController.allPlayersPlayerDataList[4].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame
                     || gameController.playerDataController.allPlayersPlayerDataList[4].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)
                 {
                     returnedValue = 4;
                 }
-                else if (gameController.playerDataController.allPlayersPlayerDataList[0].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.In
+                else if (gameController.playerDataController.allPlayersPlayerDataList[0].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame
                     || gameController.playerDataController.allPlayersPlayerDataList[0].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)
                 {
                     returnedValue = 0;
                 }
-                else if (gameController.playerDataController.allPlayersPlayerDataList[1].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.In
+                else if (gameController.playerDataController.allPlayersPlayerDataList[1].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame
                     || gameController.playerDataController.allPlayersPlayerDataList[1].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)
                 {
                     returnedValue = 1;
                 }
                 break;
             case 3:
-                if (gameController.playerDataController.allPlayersPlayerDataList[4].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.In
+                if (gameController.playerDataController.allPlayersPlayerDataList[4].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame
                     || gameController.playerDataController.allPlayersPlayerDataList[4].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)
                 {
                     returnedValue = 4;
                 }
-                else if (gameController.playerDataController.allPlayersPlayerDataList[0].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.In
+                else if (gameController.playerDataController.allPlayersPlayerDataList[0].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame
                     || gameController.playerDataController.allPlayersPlayerDataList[0].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)
                 {
                     returnedValue = 0;
                 }
-                else if (gameController.playerDataController.allPlayersPlayerDataList[1].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.In
+                else if (gameController.playerDataController.allPlayersPlayerDataList[1].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame
                     || gameController.playerDataController.allPlayersPlayerDataList[1].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)
                 {
                     returnedValue = 1;
                 }
-                else if (gameController.playerDataController.allPlayersPlayerDataList[2].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.In
+                else if (gameController.playerDataController.allPlayersPlayerDataList[2].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame
                     || gameController.playerDataController.allPlayersPlayerDataList[2].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)
                 {
                     returnedValue = 2;
                 }
                 break;
             case 4:
-                if (gameController.playerDataController.allPlayersPlayerDataList[0].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.In
+                if (gameController.playerDataController.allPlayersPlayerDataList[0].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame
                     || gameController.playerDataController.allPlayersPlayerDataList[0].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)
                 {
                     returnedValue = 0;
                 }
-                else if (gameController.playerDataController.allPlayersPlayerDataList[1].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.In
+                else if (gameController.playerDataController.allPlayersPlayerDataList[1].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame
                     || gameController.playerDataController.allPlayersPlayerDataList[1].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)
                 {
                     returnedValue = 1;
                 }
-                else if (gameController.playerDataController.allPlayersPlayerDataList[2].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.In
+                else if (gameController.playerDataController.allPlayersPlayerDataList[2].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame
                     || gameController.playerDataController.allPlayersPlayerDataList[2].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)
                 {
                     returnedValue = 2;
                 }
-                else if (gameController.playerDataController.allPlayersPlayerDataList[3].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.In
+                else if (gameController.playerDataController.allPlayersPlayerDataList[3].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame
                     || gameController.playerDataController.allPlayersPlayerDataList[3].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)
                 {
                     returnedValue = 3;
@@ -842,7 +842,7 @@ public class TennesseHandHelper : MonoBehaviour
         // check if 2 remanent players left
         //
         if (gameController.playerDataController.allPlayersPlayerDataList.FindAll(item =>
-            item.playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.In
+            item.playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame
             || item.playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand
             ).Count < 2)
         {
@@ -863,22 +863,22 @@ public class TennesseHandHelper : MonoBehaviour
             switch (firstTalk)
             {
                 case 0:
-                    if (gameController.playerDataController.allPlayersPlayerDataList[4].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.In
+                    if (gameController.playerDataController.allPlayersPlayerDataList[4].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame
                         || gameController.playerDataController.allPlayersPlayerDataList[4].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)
                     {
                         returnedValue = 4;
                     }
-                    else if (gameController.playerDataController.allPlayersPlayerDataList[3].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.In
+                    else if (gameController.playerDataController.allPlayersPlayerDataList[3].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame
                         || gameController.playerDataController.allPlayersPlayerDataList[3].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)
                     {
                         returnedValue = 3;
                     }
-                    else if (gameController.playerDataController.allPlayersPlayerDataList[2].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.In
+                    else if (gameController.playerDataController.allPlayersPlayerDataList[2].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame
                         || gameController.playerDataController.allPlayersPlayerDataList[2].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)
                     {
                         returnedValue = 2;
                     }
-                    else if (gameController.playerDataController.allPlayersPlayerDataList[1].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.In
+                    else if (gameController.playerDataController.allPlayersPlayerDataList[1].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame
                         || gameController.playerDataController.allPlayersPlayerDataList[1].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)
                     {
                         returnedValue = 1;
@@ -889,22 +889,22 @@ public class TennesseHandHelper : MonoBehaviour
                     }
                     break;
                 case 1:
-                    if (gameController.playerDataController.allPlayersPlayerDataList[0].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.In
+                    if (gameController.playerDataController.allPlayersPlayerDataList[0].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame
                         || gameController.playerDataController.allPlayersPlayerDataList[0].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)
                     {
                         returnedValue = 0;
                     }
-                    else if (gameController.playerDataController.allPlayersPlayerDataList[4].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.In
+                    else if (gameController.playerDataController.allPlayersPlayerDataList[4].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame
                         || gameController.playerDataController.allPlayersPlayerDataList[4].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)
                     {
                         returnedValue = 4;
                     }
-                    else if (gameController.playerDataController.allPlayersPlayerDataList[3].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.In
+                    else if (gameController.playerDataController.allPlayersPlayerDataList[3].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame
                         || gameController.playerDataController.allPlayersPlayerDataList[3].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)
                     {
                         returnedValue = 3;
                     }
-                    else if (gameController.playerDataController.allPlayersPlayerDataList[2].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.In
+                    else if (gameController.playerDataController.allPlayersPlayerDataList[2].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame
                         || gameController.playerDataController.allPlayersPlayerDataList[2].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)
                     {
                         returnedValue = 2;
@@ -915,22 +915,22 @@ public class TennesseHandHelper : MonoBehaviour
                     }
                     break;
                 case 2:
-                    if (gameController.playerDataController.allPlayersPlayerDataList[1].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.In
+                    if (gameController.playerDataController.allPlayersPlayerDataList[1].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame
                         || gameController.playerDataController.allPlayersPlayerDataList[1].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)
                     {
                         returnedValue = 1;
                     }
-                    else if (gameController.playerDataController.allPlayersPlayerDataList[0].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.In
+                    else if (gameController.playerDataController.allPlayersPlayerDataList[0].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame
                         || gameController.playerDataController.allPlayersPlayerDataList[0].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)
                     {
                         returnedValue = 0;
                     }
-                    else if (gameController.playerDataController.allPlayersPlayerDataList[4].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.In
+                    else if (gameController.playerDataController.allPlayersPlayerDataList[4].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame
                         || gameController.playerDataController.allPlayersPlayerDataList[4].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)
                     {
                         returnedValue = 4;
                     }
-                    else if (gameController.playerDataController.allPlayersPlayerDataList[3].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.In
+                    else if (gameController.playerDataController.allPlayersPlayerDataList[3].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame
                         || gameController.playerDataController.allPlayersPlayerDataList[3].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)
                     {
                         returnedValue = 3;
@@ -941,22 +941,22 @@ public class TennesseHandHelper : MonoBehaviour
                     }
                     break;
                 case 3:
-                    if (gameController.playerDataController.allPlayersPlayerDataList[2].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.In
+                    if (gameController.playerDataController.allPlayersPlayerDataList[2].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame
                         || gameController.playerDataController.allPlayersPlayerDataList[2].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)
                     {
                         returnedValue = 2;
                     }
-                    else if (gameController.playerDataController.allPlayersPlayerDataList[1].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.In
+                    else if (gameController.playerDataController.allPlayersPlayerDataList[1].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame
                         || gameController.playerDataController.allPlayersPlayerDataList[1].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)
                     {
                         returnedValue = 1;
                     }
-                    else if (gameController.playerDataController.allPlayersPlayerDataList[0].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.In
+                    else if (gameController.playerDataController.allPlayersPlayerDataList[0].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame
                         || gameController.playerDataController.allPlayersPlayerDataList[0].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)
                     {
                         returnedValue = 0;
                     }
-                    else if (gameController.playerDataController.allPlayersPlayerDataList[4].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.In
+                    else if (gameController.playerDataController.allPlayersPlayerDataList[4].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame
                         || gameController.playerDataController.allPlayersPlayerDataList[4].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)
                     {
                         returnedValue = 4;
@@ -967,22 +967,22 @@ public class TennesseHandHelper : MonoBehaviour
                     }
                     break;
                 case 4:
-                    if (gameController.playerDataController.allPlayersPlayerDataList[3].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.In
+                    if (gameController.playerDataController.allPlayersPlayerDataList[3].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame
                         || gameController.playerDataController.allPlayersPlayerDataList[3].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)
                     {
                         returnedValue = 3;
                     }
-                    else if (gameController.playerDataController.allPlayersPlayerDataList[2].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.In
+                    else if (gameController.playerDataController.allPlayersPlayerDataList[2].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame
                         || gameController.playerDataController.allPlayersPlayerDataList[2].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)
                     {
                         returnedValue = 2;
                     }
-                    else if (gameController.playerDataController.allPlayersPlayerDataList[1].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.In
+                    else if (gameController.playerDataController.allPlayersPlayerDataList[1].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame
                         || gameController.playerDataController.allPlayersPlayerDataList[1].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)
                     {
                         returnedValue = 1;
                     }
-                    else if (gameController.playerDataController.allPlayersPlayerDataList[0].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.In
+                    else if (gameController.playerDataController.allPlayersPlayerDataList[0].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame
                         || gameController.playerDataController.allPlayersPlayerDataList[0].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)
                     {
                         returnedValue = 0;
@@ -1020,110 +1020,110 @@ public class TennesseHandHelper : MonoBehaviour
         switch (currentUnderGun)
         {
             case 0:
-                if (gameController.playerDataController.allPlayersPlayerDataList[1].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.In
+                if (gameController.playerDataController.allPlayersPlayerDataList[1].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame
                     || gameController.playerDataController.allPlayersPlayerDataList[1].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)
                 {
                     returnedValue = 1;
                 }
-                else if (gameController.playerDataController.allPlayersPlayerDataList[2].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.In
+                else if (gameController.playerDataController.allPlayersPlayerDataList[2].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame
                     || gameController.playerDataController.allPlayersPlayerDataList[2].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)
                 {
                     returnedValue = 2;
                 }
-                else if (gameController.playerDataController.allPlayersPlayerDataList[3].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.In
+                else if (gameController.playerDataController.allPlayersPlayerDataList[3].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame
                     || gameController.playerDataController.allPlayersPlayerDataList[3].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)
                 {
                     returnedValue = 3;
                 }
-                else if (gameController.playerDataController.allPlayersPlayerDataList[4].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.In
+                else if (gameController.playerDataController.allPlayersPlayerDataList[4].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame
                     || gameController.playerDataController.allPlayersPlayerDataList[4].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)
                 {
                     returnedValue = 4;
                 }
                 break;
             case 1:
-                if (gameController.playerDataController.allPlayersPlayerDataList[2].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.In
+                if (gameController.playerDataController.allPlayersPlayerDataList[2].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame
                     || gameController.playerDataController.allPlayersPlayerDataList[2].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)
                 {
                     returnedValue = 2;
                 }
-                else if (gameController.playerDataController.allPlayersPlayerDataList[3].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.In
+                else if (gameController.playerDataController.allPlayersPlayerDataList[3].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame
                     || gameController.playerDataController.allPlayersPlayerDataList[3].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)
                 {
                     returnedValue = 3;
                 }
-                else if (gameController.playerDataController.allPlayersPlayerDataList[4].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.In
+                else if (gameController.playerDataController.allPlayersPlayerDataList[4].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame
                     || gameController.playerDataController.allPlayersPlayerDataList[4].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)
                 {
                     returnedValue = 4;
                 }
-                else if (gameController.playerDataController.allPlayersPlayerDataList[0].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.In
+                else if (gameController.playerDataController.allPlayersPlayerDataList[0].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame
                     || gameController.playerDataController.allPlayersPlayerDataList[0].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)
                 {
                     returnedValue = 0;
                 }
                 break;
             case 2:
-                if (gameController.playerDataController.allPlayersPlayerDataList[3].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.In
+                if (gameController.playerDataController.allPlayersPlayerDataList[3].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame
                     || gameController.playerDataController.allPlayersPlayerDataList[3].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)
                 {
                     returnedValue = 3;
                 }
-                else if (gameController.playerDataController.allPlayersPlayerDataList[4].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.In
+                else if (gameController.playerDataController.allPlayersPlayerDataList[4].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame
                     || gameController.playerDataController.allPlayersPlayerDataList[4].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)
                 {
                     returnedValue = 4;
                 }
-                else if (gameController.playerDataController.allPlayersPlayerDataList[0].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.In
+                else if (gameController.playerDataController.allPlayersPlayerDataList[0].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame
                     || gameController.playerDataController.allPlayersPlayerDataList[0].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)
                 {
                     returnedValue = 0;
                 }
-                else if (gameController.playerDataController.allPlayersPlayerDataList[1].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.In
+                else if (gameController.playerDataController.allPlayersPlayerDataList[1].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame
                     || gameController.playerDataController.allPlayersPlayerDataList[1].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)
                 {
                     returnedValue = 1;
                 }
                 break;
             case 3:
-                if (gameController.playerDataController.allPlayersPlayerDataList[4].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.In
+                if (gameController.playerDataController.allPlayersPlayerDataList[4].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame
                     || gameController.playerDataController.allPlayersPlayerDataList[4].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)
                 {
                     returnedValue = 4;
                 }
-                else if (gameController.playerDataController.allPlayersPlayerDataList[0].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.In
+                else if (gameController.playerDataController.allPlayersPlayerDataList[0].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame
                     || gameController.playerDataController.allPlayersPlayerDataList[0].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)
                 {
                     returnedValue = 0;
                 }
-                else if (gameController.playerDataController.allPlayersPlayerDataList[1].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.In
+                else if (gameController.playerDataController.allPlayersPlayerDataList[1].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame
                     || gameController.playerDataController.allPlayersPlayerDataList[1].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)
                 {
                     returnedValue = 1;
                 }
-                else if (gameController.playerDataController.allPlayersPlayerDataList[2].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.In
+                else if (gameController.playerDataController.allPlayersPlayerDataList[2].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame
                     || gameController.playerDataController.allPlayersPlayerDataList[2].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)
                 {
                     returnedValue = 2;
                 }
                 break;
             case 4:
-                if (gameController.playerDataController.allPlayersPlayerDataList[0].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.In
+                if (gameController.playerDataController.allPlayersPlayerDataList[0].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame
                     || gameController.playerDataController.allPlayersPlayerDataList[0].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)
                 {
                     returnedValue = 0;
                 }
-                else if (gameController.playerDataController.allPlayersPlayerDataList[1].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.In
+                else if (gameController.playerDataController.allPlayersPlayerDataList[1].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame
                     || gameController.playerDataController.allPlayersPlayerDataList[1].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)
                 {
                     returnedValue = 1;
                 }
-                else if (gameController.playerDataController.allPlayersPlayerDataList[2].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.In
+                else if (gameController.playerDataController.allPlayersPlayerDataList[2].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame
                     || gameController.playerDataController.allPlayersPlayerDataList[2].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)
                 {
                     returnedValue = 2;
                 }
-                else if (gameController.playerDataController.allPlayersPlayerDataList[3].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.In
+                else if (gameController.playerDataController.allPlayersPlayerDataList[3].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.InGame
                     || gameController.playerDataController.allPlayersPlayerDataList[3].playerStateOnTable == LocalGamePlayerDataController.PlayerStateOnTable.OutForCoinsEndingHand)
                 {
                     returnedValue = 3;

@@ -1,5 +1,4 @@
 using GallaDex.CardsUtility;
-using ExitGames.Client.Photon;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;

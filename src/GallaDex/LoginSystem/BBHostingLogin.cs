@@ -3,7 +3,6 @@ using UnityEngine;
 using System.Collections;
 using UnityEngine.UI;
 using UnityEngine.SceneManagement;
-using UnityEngine.Networking;
 using UnityEngine.Video;
 using GallaDex.GetCoinsSystem;
 

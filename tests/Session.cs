@@ -1,0 +1,44 @@
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Runs the program's own loop: the start's scenes, a fresh data folder, then typed commands.
+/// Returns what the game printed.
+/// </summary>
+public sealed class Session
+{
+    public readonly string DataFolder = Directory.CreateTempSubdirectory("game-test-").FullName;
+    private readonly StringWriter output = new StringWriter();
+
+    public Session(bool online = false, int seed = 7)
+    {
+        GameStart.RegisterScenes();
+        Host.Out = output;
+        Host.Configure(DataFolder, online ? ServerUrl : "", seed);
+    }
+
+    /// <summary>The server stand-in .ci/run starts; tests that need it are skipped without it.</summary>
+    public static string ServerUrl => System.Environment.GetEnvironmentVariable("TEST_GAME_SERVER_URL");
+
+    /// <summary>Logs a player in by prefs, as a finished login leaves them.</summary>
+    public Session LoggedIn(string name = "Tester")
+    {
+        PlayerPrefs.SetString("PLAYER_NAME", name);
+        PlayerPrefs.SetString("LOGIN_TYPE", "HOSTING");
+        PlayerPrefs.SetInt("AlreadyInstalled", 1);
+        return this;
+    }
+
+    public string Run(params string[] commands)
+    {
+        int from = output.GetStringBuilder().Length;
+        if (Host.CurrentScene == null) Host.Boot();
+        foreach (string c in commands) Host.Execute(c);
+        return output.ToString().Substring(from);
+    }
+
+    public string Output => output.ToString();
+}
