@@ -31,7 +31,7 @@ public static partial class GameStart
             "ButtonOneMillionJackPot", "ButtonResetJackPot", "ButtonInviteAFriend", "ButtonSummary", "ButtonViewLeaderboardHighRoller",
             "ButtonTournaments", "ButtonNewAndPizes");
         menu.ButtonPlayDaylyChallengeFromMainLobby = Child<Button>(main, "ButtonPlayDaylyChallengeFromMainLobby");
-        Label(menu.ButtonPlayDaylyChallengeFromMainLobby.gameObject, "TextDailyChallenge", "Daily Challenge");
+        Label(menu.ButtonPlayDaylyChallengeFromMainLobby.gameObject, "TextDailyChallenge", "Daily Challenge ");
         menu.ButtonForcePlayAgainDailyChallenge = Child<Button>(main, "ButtonForcePlayAgainDailyChallenge").gameObject;
         menu.TextPlayerName = Label(main, "TextPlayerName");
         menu.TextPlayerTotalCoins = Label(main, "TextPlayerTotalCoins");
