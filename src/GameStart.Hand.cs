@@ -30,16 +30,12 @@ public static partial class GameStart
         GameControllerInHandsScene game = main.AddComponent<GameControllerInHandsScene>();
         TennesseHandHelper helper = main.AddComponent<TennesseHandHelper>();
         LocalBotsAIHelper bots = main.AddComponent<LocalBotsAIHelper>();
-        main.AddComponent<GameHandShowDown>();
-        main.AddComponent<GameHandMenOverBoard>();
-        main.AddComponent<GameHandBoatController>();
-        main.AddComponent<GameHandTurnController>();
-        main.AddComponent<GameHandRiverController>();
         CardsCheckingController checking = main.AddComponent<CardsCheckingController>();
         CardsPointsCalculationFinal points = main.AddComponent<CardsPointsCalculationFinal>();
-        main.AddComponent<BotsSpecialActionsController>();
+        MonoBehaviour[] parts = { game, helper, bots, checking, points, main.AddComponent<GameHandShowDown>(), main.AddComponent<GameHandMenOverBoard>(),
+            main.AddComponent<GameHandBoatController>(), main.AddComponent<GameHandTurnController>(), main.AddComponent<GameHandRiverController>(),
+            main.AddComponent<BotsSpecialActionsController>(), main.AddComponent<GameHandRecorder>() };
         main.AddComponent<AudioSource>();
-        main.AddComponent<GameHandRecorder>();
         helper.gameController = game;
         checking.cardsPointsCalculationFinal = points;
         points.cardsCheckingController = checking;
@@ -117,6 +113,17 @@ public static partial class GameStart
         jackpot.mainCanvas.enabled = false;
         jackpot.startList = new List<Button>(new Button[14]);
 
+        // The coin shop opened from the hand.
+        GameObject shop = new GameObject("CanvasMainGetCoinsInApp");
+        shop.transform.SetParent(canvas.transform, false);
+        BBCoinsSystem coins = shop.AddComponent<BBCoinsSystem>();
+        coins.IsGetCoinsDuringGameHand = true;
+        coins.simulateGetCoins = false;
+        Host.Fill(coins);
+        coins.iAPDemo.purchaseReceiver = shop;
+        game.CanvasMainGetCoinsInApp = shop;
+        HelpController help = HandHelp(game, canvas);
+
         if (kind == HandKind.Tutorial)
         {
             TutorialController tutorial = Root<TutorialController>("TutorialController", "TutorialController");
@@ -128,7 +135,11 @@ public static partial class GameStart
 
         // Every scene object now exists: the rest of the inspector fields get the scene's
         // instances and blank placeholders, which the panels below are built on.
-        Host.Fill(game);
+        foreach (MonoBehaviour part in parts)
+        {
+            Host.Fill(part);
+            Gather(canvas, part);
+        }
         Host.Fill(seats);
         Host.Fill(jackpot);
         Host.Fill(game.allGameHandTextComponent); // no parameterless constructor: the fill skips it
@@ -140,7 +151,6 @@ public static partial class GameStart
         for (int i = 0; i < 5; i++)
         {
             LocalGamePlayerDataController.AllPlayersPlayerData seat = seats.allPlayersPlayerDataList[i];
-            Host.Fill(seat);
             seat.playerRoot.name = "Player_" + i;
             Under(canvas, seat.playerRoot.gameObject);
             Gather(seat.playerRoot.gameObject, seat);
@@ -180,7 +190,6 @@ public static partial class GameStart
         Buttons(game.PanelRoundEnds, click, "ButtonPopUpGameOverAgain", "ButtonPopUpGameOverLobby", "ButtonPopUpGameOverGetMedals", "ButtonPopUpRoundEndsNewOne");
         Panel(canvas, ui.ImageGiftButtonRoot, false);
         Buttons(ui.ImageGiftButtonRoot, click, "ButtonGetExperienceGift");
-        Under(canvas, ui.TextPlayerTotalCoins.gameObject);
 
         Buttons(canvas, click, "ButtonGoMainMenu");
         Panel(canvas, game.CanvasAskBeforeGoToLobby, false);
@@ -206,19 +215,10 @@ public static partial class GameStart
         Child<Dropdown>(debug.transform.Find("ButtonSetBotOut").gameObject, "DropdownSetBotOut");
         Toggle(canvas, "ToggleShowDebug", null, game.OnShowDebugToggleChange);
 
-        // The coin shop opened from the hand.
-        GameObject shop = new GameObject("CanvasMainGetCoinsInApp");
-        shop.transform.SetParent(canvas.transform, false);
-        BBCoinsSystem coins = shop.AddComponent<BBCoinsSystem>();
-        coins.IsGetCoinsDuringGameHand = true;
-        coins.simulateGetCoins = false;
-        Host.Fill(coins);
-        coins.iAPDemo.purchaseReceiver = shop;
-        coins.TextGlobalPlayerCoinsOnGameHandScene = ui.TextPlayerTotalCoins;
         Under(shop, coins.PanelMainMenuGetCoins, coins.PanelGetCoinsByInApp, coins.PanelGetCoinsByRewardedVideo, coins.TextPlayerCoins.gameObject);
+        coins.TextGlobalPlayerCoinsOnGameHandScene = ui.TextPlayerTotalCoins;
         Shop(coins);
         shop.SetActive(false);
-        game.CanvasMainGetCoinsInApp = shop;
 
         // The jackpot screen the hand opens on the seventh gold medal.
         Under(jackpotRoot, jackpot.mainPanelShowMedals, jackpot.mainPanelShowCongratulations);
@@ -226,7 +226,6 @@ public static partial class GameStart
         Buttons(jackpot.mainPanelShowCongratulations, jackpot.gotButtonClick, "ButtonCollectOneMilionJackPot");
         Buttons(jackpot.mainPanelShowMedals, jackpot.gotButtonClick, "ButtonCloseMedalsJackPot", "ButtonInsertMedal", "ButtonClenUpMedal");
 
-        HandHelp(game, canvas);
         Host.Fill(events.GetComponent<EventReceiver>());
     }
 
@@ -270,7 +269,7 @@ public static partial class GameStart
     /// The hand's help: one entry per phase, each with a bubble whose root shows only in its
     /// phase; its button closes the bubble and resumes a game the help paused.
     /// </summary>
-    static void HandHelp(GameControllerInHandsScene game, GameObject canvas)
+    static HelpController HandHelp(GameControllerInHandsScene game, GameObject canvas)
     {
         HelpController help = new GameObject("HelpController").AddComponent<HelpController>();
         help.currentScene = HelpController.HelpSceneList.GameHand;
@@ -278,6 +277,7 @@ public static partial class GameStart
         help.sceneHelpDatas = new List<HelpController.SceneHelpData>();
         Host.Fill(help);
         Panel(canvas, help.componentsRoot, false);
+        Under(canvas, help.imageGreenRedOnEsttings.gameObject);
         Buttons(canvas, help.gotOnOffButton, "ButtonHelpOnOff");
         foreach (HelpController.SceneHandPhases phase in Enum.GetValues(typeof(HelpController.SceneHandPhases)))
         {
@@ -292,5 +292,6 @@ public static partial class GameStart
                 bubblesDtataList = new List<HelpController.BubblesData> { bubble }, extraImages = new List<GameObject>()
             });
         }
+        return help;
     }
 }

@@ -190,6 +190,10 @@ public static partial class GameStart
             "ButtonTotalWinningLB_1000", "ButtonTotalWinningLB_10000", "ButtonBountyHunterBonus", "ButtonGetPercentage",
             "ButtonGetMedalsrewards", "ButtonWorlRank");
         Label(root, "TextMessageOnMainleaderboard");
+        board.PanelViewleaderBoard.SetActive(false);
+        board.ScrollViewRanking.transform.SetParent(board.PanelViewleaderBoard.transform);
+        board.leaderBoardContenRoot.SetParent(board.ScrollViewRanking.transform);
+        Buttons(board.PanelViewleaderBoard, board.gotButtonClick, "ButtonBackToMainFromLeaderBoard");
     }
 
     static void BuildGetCoins()

@@ -1618,7 +1618,7 @@ IEnumerator ie_popolateLeaderboard(LeaderBoardMessage _type, TotWinningType totW
                         break;
                 }
                 isCoinsValue = true;
-                    PanelViewleaderBoard.transform.Find("ScrollViewRanking/TextLeaderboardType").GetComponent<Text>().text = "Bounty Hunter";
+                    PanelViewleaderBoard.transform.Find("ScrollViewRanking/TextLeaderboardType").GetComponent<Text>().text = "Total Winning";
                 break;
             case LeaderBoardMessage.Percentage:
                     postData = "winning_percentage";

@@ -10,11 +10,13 @@ using Xunit;
 /// </summary>
 public sealed class Session
 {
-    public readonly string DataFolder = Directory.CreateTempSubdirectory("game-test-").FullName;
+    public readonly string DataFolder;
     private readonly StringWriter output = new StringWriter();
 
-    public Session(bool online = false, int seed = 7)
+    /// <summary>A new run; given a data folder, a later run on the same device.</summary>
+    public Session(bool online = false, int seed = 7, string dataFolder = null)
     {
+        DataFolder = dataFolder ?? Directory.CreateTempSubdirectory("game-test-").FullName;
         GameStart.RegisterScenes();
         Host.Out = output;
         Host.Configure(DataFolder, online ? ServerUrl : "", seed);

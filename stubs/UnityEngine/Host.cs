@@ -81,6 +81,7 @@ namespace UnityEngine
         public static void Boot()
         {
             RequestScene(SceneName(0), null);
+            LoadPendingScene();
             Frame();
         }
 
@@ -166,7 +167,15 @@ namespace UnityEngine
         {
             foreach (GameObject g in ActiveObjects().ToList())
                 foreach (Text t in g.components.OfType<Text>())
-                    if (t.enabled && !string.IsNullOrEmpty(t.text)) Out.WriteLine(PathOf(g) + ": " + t.text);
+                    if (t.enabled && !string.IsNullOrEmpty(t.text) && Shown(g)) Out.WriteLine(PathOf(g) + ": " + t.text);
+        }
+
+        /// <summary>False under a disabled Canvas, which Unity does not draw.</summary>
+        private static bool Shown(GameObject g)
+        {
+            for (Transform t = g.transform; t != null; t = t.parent)
+                if (t.gameObject.components.OfType<Canvas>().Any(c => !c.enabled)) return false;
+            return true;
         }
 
         // ---- the frame ---------------------------------------------------------------------------

@@ -71,6 +71,8 @@ namespace UnityEngine
     public static class PlayerPrefs
     {
         private static Dictionary<string, object> values;
+        // Unity keeps any float, NaN and infinities included.
+        private static readonly JsonSerializerOptions Json = new JsonSerializerOptions { NumberHandling = System.Text.Json.Serialization.JsonNumberHandling.AllowNamedFloatingPointLiterals };
         private static string FilePath { get { return Path.Combine(Host.DataFolder, "playerprefs.json"); } }
 
         internal static void Load()
@@ -81,14 +83,14 @@ namespace UnityEngine
             {
                 string kind = p.Value[0].GetString();
                 JsonElement v = p.Value[1];
-                values[p.Name] = kind == "i" ? v.GetInt32() : kind == "f" ? v.GetSingle() : (object)v.GetString();
+                values[p.Name] = kind == "i" ? v.GetInt32() : kind == "f" ? v.Deserialize<float>(Json) : (object)v.GetString();
             }
         }
         private static void Save()
         {
             var data = values.ToDictionary(kv => kv.Key, kv => new object[] { kv.Value is int ? "i" : kv.Value is float ? "f" : "s", kv.Value });
             Directory.CreateDirectory(Host.DataFolder);
-            File.WriteAllText(FilePath, JsonSerializer.Serialize(data));
+            File.WriteAllText(FilePath, JsonSerializer.Serialize(data, Json));
         }
         private static T Get<T>(string key) { return values.TryGetValue(key, out object v) && v is T t ? t : default(T); }
         private static void Set(string key, object value) { values[key] = value; Save(); }

@@ -1,0 +1,72 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using UnityEngine;
+using Xunit;
+
+/// <summary>Jobs that talk to the game server stand-in, which .ci/run starts (TEST_GAME_SERVER_URL).</summary>
+public class ServerJobsTests
+{
+    static string NewNick() => "P" + Guid.NewGuid().ToString("N").Substring(0, 8);
+
+    static string MailedPin(string mail)
+    {
+        string log = File.ReadAllText(Environment.GetEnvironmentVariable("TEST_GAME_SERVER_LOG"));
+        int at = log.LastIndexOf("MAIL to=" + mail, StringComparison.Ordinal);
+        return Regex.Match(log.Substring(at), @"PIN is : (\d{4})").Groups[1].Value;
+    }
+
+    [Fact]
+    public void LoginWithNicknameOnlyOpensTheLobbyWithTheName()
+    {
+        string nick = NewNick();
+        Session first = new Session(online: true);
+        Assert.Contains("Login Success : " + nick, first.Run("wait 1", "type InputFieldNickName " + nick, "click ButtonSaveNick", "wait 2", "texts"));
+        Assert.Equal(nick, PlayerPrefs.GetString("PLAYER_NAME"));
+        // First install: the video ends, and the lobby goes on to the first buy-in by itself.
+        Assert.Contains("VideoPlayer: playing", first.Run("wait 4"));
+        Assert.Contains("[scene] GameHandChoiceScene", first.Run("wait 10"));
+
+        PlayerPrefs.DeleteKey("LOGIN_TYPE");
+        Session again = new Session(online: true, dataFolder: first.DataFolder);
+        string shown = again.Run("wait 1", "type InputFieldNickName " + nick + "b", "click ButtonSaveNick", "wait 6", "texts");
+        Assert.Contains("MainMenuPanel/CanvasMainMenu/TextPlayerName: " + nick + "b", shown);
+    }
+
+    [Fact]
+    public void LoginWithMailNeedsTheMailedPinAndRefusesATakenNick()
+    {
+        string nick = NewNick(), mail = nick.ToLower() + "@mail.example";
+        new Session(online: true).Run("wait 1", "type InputFieldNickName " + nick, "click ButtonSaveNick", "wait 3");
+
+        Session s = new Session(online: true);
+        Assert.Contains("Nick Already Exsists", s.Run("wait 1", "type InputFieldNickName " + nick, "click ButtonSaveNick", "wait 2", "texts"));
+        Assert.Contains("eMail Format NOT Valid", s.Run("type InputFieldNickName " + nick + "x", "type InputFieldEMail not-a-mail", "click ButtonSaveNick", "wait 2", "texts"));
+
+        s = new Session(online: true);
+        s.Run("wait 1", "type InputFieldNickName " + nick + "m", "type InputFieldEMail " + mail, "click ButtonSaveNick", "wait 2");
+        Assert.Contains("Invalid PIN", s.Run("type inputFieldPIN 99999", "click ButtonOKGotPIN", "texts"));
+        Assert.Contains("Login Success : " + nick + "m", s.Run("type inputFieldPIN " + MailedPin(mail), "click ButtonOKGotPIN", "wait 2", "texts"));
+        Assert.Equal(mail, PlayerPrefs.GetString("PLAYER_MAIL"));
+        Assert.Equal("VERIFIED", PlayerPrefs.GetString("PLAYER_TYPE_ID"));
+    }
+
+    [Fact]
+    public void HighRollerBoardListsTheBankrollsTheLobbySaved()
+    {
+        string nick = NewNick();
+        Session s = new Session(online: true).LoggedIn(nick);
+        string shown = s.Run("wait 1", "click ButtonViewLeaderboardHighRoller", "wait 1", "texts");
+        Assert.Matches(nick + "/TextValue: \\$20,000", shown);
+    }
+
+    [Fact]
+    public void MessageOfTheDayShowsOncePerWeekday()
+    {
+        Session s = new Session(online: true).LoggedIn();
+        Assert.Contains("textMessage: Welcome to the table", s.Run("wait 1", "texts"));
+        Session later = new Session(online: true, dataFolder: s.DataFolder);
+        Assert.DoesNotContain("Welcome to the table", later.Run("wait 1", "texts"));
+    }
+}
