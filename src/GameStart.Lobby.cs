@@ -25,6 +25,8 @@ public static partial class GameStart
         lobby.SetActive(loggedIn);
 
         GameObject main = Under(lobby, menu.CanvasMainMenu);
+        // The daily controls are fields (placeholders): under the canvas, so the wired one is the one used.
+        Under(main, menu.ButtonPlayDaylyChallengeFromMainLobby.gameObject, menu.ButtonForcePlayAgainDailyChallenge, menu.SliderDailyChallengeHandsLenght.gameObject);
         Buttons(main, menu.gotButtonClick, "ButtonPlayFreePlay_10K", "ButtonPlayFreePlay_100K", "ButtonPlayFreePlay_1000K",
             "ButtonPlayFreePlay_10000K", "ButtonPlayDaylyChallengeFromMainLobby", "ButtonGetCoins", "ButtonForcePlayAgainDailyChallenge",
             "ButtonViewLeaderboard", "ButtongetCoins", "ButtonLogOut", "ButtonViewSettings", "ButtonDealerChoice", "ButtonTutorial",
@@ -49,6 +51,10 @@ public static partial class GameStart
 
         GameObject settings = Under(lobby, menu.CanvasSettings);
         settings.SetActive(false);
+        // The settings controls are fields (placeholders): under the panel, so the wired one is the one used.
+        Under(settings, menu.ToggleSafari_0.gameObject, menu.ToggleTribal_1.gameObject, menu.ToggleAlpine_2.gameObject, menu.ToggleMusic.gameObject,
+            menu.ToggleSoundsFX.gameObject, menu.ToggleSpeed_slow.gameObject, menu.ToggleSpeed_medium.gameObject, menu.ToggleSpeed_fast.gameObject,
+            menu.SliderMusicVolume.gameObject, menu.audioSourceListenMusic.gameObject);
         Buttons(settings, menu.gotGettingsClick, "ButtonPlaySafari_0", "ButtonPlayTribal_1", "ButtonPlayAlpine_2",
             "ButtonPauseSafari_0", "ButtonPauseTribal_1", "ButtonPauseAlpine_2", "ButtonCloseSettings");
         ToggleGroup music = Child<ToggleGroup>(settings, "MusicGroup"), speed = Child<ToggleGroup>(settings, "SpeedGroup");
@@ -98,6 +104,7 @@ public static partial class GameStart
         LeaderboardExtended highRollers = bankrollCanvas.AddComponent<LeaderboardExtended>();
         highRollers.CanvasMain = main;
         Host.Fill(highRollers);
+        highRollers.ScrollViewRanking.verticalScrollbar = Child<Scrollbar>(highRollers.ScrollViewRanking.gameObject, "Scrollbar Vertical");
         Buttons(bankrollCanvas, highRollers.gotButtonClick, "ButtonBackToMainFromLBBankroll");
 
         MassagesController messages = Root<MassagesController>("MassagesController");
@@ -193,6 +200,7 @@ public static partial class GameStart
         board.PanelViewleaderBoard.SetActive(false);
         board.ScrollViewRanking.transform.SetParent(board.PanelViewleaderBoard.transform);
         board.leaderBoardContenRoot.SetParent(board.ScrollViewRanking.transform);
+        board.ScrollViewRanking.verticalScrollbar = Child<Scrollbar>(board.ScrollViewRanking.gameObject, "Scrollbar Vertical");
         Buttons(board.PanelViewleaderBoard, board.gotButtonClick, "ButtonBackToMainFromLeaderBoard");
     }
 

@@ -69,4 +69,29 @@ public class ServerJobsTests
         Session later = new Session(online: true, dataFolder: s.DataFolder);
         Assert.DoesNotContain("Welcome to the table", later.Run("wait 1", "texts"));
     }
+
+    [Fact]
+    public void LeaderBoardListsWhatAPlayedHandPosted()
+    {
+        string nick = NewNick();
+        Session s = new Session(online: true, seed: 1).LoggedIn(nick);
+        PlayerPrefs.SetInt("SAVED_playedHands", 3);   // a player with earlier hands: the percentage is a number
+        s.Run("wait 1", "click ButtonPlayFreePlay_10K", "wait 3", "click ButtonPlayFromPlayerAvatarChoice", "click ToggleCrazyHands",
+              "click ButtonPlayFromGameTypeChoice", "wait 3", "click ButtonPopUpStartGameHandOK");
+        for (int i = 0; i < 60 && !s.Output.Contains("Winner Hand 1"); i++) s.Run("click ButtonDiscard_1", "click ButtonHelp_MenOver", "wait 2", "texts");
+        string shown = s.Run("click ButtonGoMainMenu", "click ButtonQuitHandYES", "wait 3", "click ButtonViewLeaderboard", "wait 3",
+                             "click ButtonGetPercentage", "wait 1", "texts");
+        Assert.Contains("TextLeaderboardType: Hands Won % (On Min. 10 Hands)", shown);
+        Assert.Matches(nick + "/TextValue: \\d+\\.\\d\\d%", shown);
+        Assert.DoesNotContain("Exception:", s.Output);
+        Assert.Contains("[scene] MainMenuScene", s.Run("click ButtonBackToMainFromLeaderBoard", "click ButtonExit", "wait 3"));
+    }
+
+    [Fact]
+    public void LeaderBoardWithoutServerSaysItCannotConnect()
+    {
+        Session s = new Session().LoggedIn();
+        string shown = s.Run("wait 1", "click ButtonViewLeaderboard", "wait 3", "click ButtonWorlRank", "texts");
+        Assert.Contains("TextMessageOnMainleaderboard: Can Not Connect To Internet...", shown);
+    }
 }
