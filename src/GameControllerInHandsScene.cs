@@ -307,12 +307,15 @@ public partial class GameControllerInHandsScene : MonoBehaviour
             // the bounty panel.
             if ((idx >= 0 && idx <= 1) || (idx >= 3 && idx <= 4))
             {
-                int botIdx = TennesseHandHelper.botsOnGameHand[idx];
+                int botIdx = TennesseHandHelper.botsOnGameHand[idx < 2 ? idx : idx - 1]; // seats 0, 1, 3, 4 hold bots 0..3
                 bountyHunterPrizeData.currentBotPosOnTable = idx;
                 bountyHunterPrizeData.currentBotIdxOnScriptable = botIdx;
                 // The reward is added to a running total rather than replacing it, so several
                 // knockouts pile up into cumulatePrizeValue for the final count-up.
                 bountyHunterPrizeData.cumulatePrizeValue += dataContainerScriptable.BotsRewards[botIdx];
+                // Registered as gone out, as the all-in path does, so the hand's end pays the bounty.
+                bountyHunterPrizeData.listOfPlayersGoneOut.Add(botIdx);
+                bountyHunterPrizeData.listOfPlayersGoneOutPosOnTable.Add(idx);
                 bountyHunterPrizeData.MainCanvas.SetActive(true);
                 bountyHunterPrizeData.TextBotName.text = dataContainerScriptable.BotsNames[botIdx];
                 bountyHunterPrizeData.TextBotPrize.text = BBChipController.getCashValueFromFloatStatic(dataContainerScriptable.BotsRewards[botIdx]);
@@ -335,8 +338,8 @@ public partial class GameControllerInHandsScene : MonoBehaviour
         int firstWinner = -1;
         int secondWinner = -1;
 
-        // Only the first entry ranked 1 and the first ranked 2 are taken. If the list has no rank
-        // 2 entry, secondWinner stays -1 and the name lookup below indexes the list with -1.
+        // Only the first entry ranked 1 and the first ranked 2 are taken. Either stays -1 when the
+        // list has no such entry (a hand won without a showdown has none); the names are not used.
         foreach (var item in gameHandShowDown.winnerRakList)
         {
             if (item.posInRank == 1 && firstWinner == -1)
@@ -346,9 +349,6 @@ public partial class GameControllerInHandsScene : MonoBehaviour
         }
         int winnerName1 = firstWinner;
         int winnerName_1 = secondWinner;
-
-        string nameWinner1 = playerDataController.allPlayersPlayerDataList[winnerName1]._name;
-        string nameWinner_1 = playerDataController.allPlayersPlayerDataList[winnerName_1]._name;
 
         bountyHunterPrizeData.MainCanvas.SetActive(true);
         bountyHunterPrizeData.animationsCoins.SetActive(true);

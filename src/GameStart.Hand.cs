@@ -128,7 +128,9 @@ public static partial class GameStart
         {
             TutorialController tutorial = Root<TutorialController>("TutorialController", "TutorialController");
             TutorialControllerNew goOn = tutorial.gameObject.AddComponent<TutorialControllerNew>();
-            for (int i = 0; i < 14; i++) tutorial.MainTutorialObjectsList.Add(new TutorialController.MainTutorialObjects { tutorialPhasesList = new List<GameObject>() });
+            // Each step's hint, hidden until the controller shows it; the go-on button releases the phase the hand waits at.
+            for (int i = 0; i < 14; i++) tutorial.MainTutorialObjectsList.Add(new TutorialController.MainTutorialObjects { tutorialPhasesList = new List<GameObject> { Panel(canvas, "TutorialStep_" + i, false) } });
+            Buttons(canvas, goOn.gotGoOnButtonClick, "ButtonTutorialGoOn");
             tutorial.GoNextTutorialButton = Child<Button>(canvas, "ButtonTutorialNext");
             tutorial.GoNextTutorialButton.onClick.AddListener(() => { tutorial.GoyButtonClick(tutorial.GoNextTutorialButton.gameObject); goOn.gotGoOnButtonClick(tutorial.GoNextTutorialButton.gameObject); });
         }
@@ -141,6 +143,7 @@ public static partial class GameStart
             Gather(canvas, part);
         }
         Host.Fill(seats);
+        jackpot.playerTotCoinsText = game.variousUIComponents.TextPlayerTotalCoins; // the prize shows in the hand's total
         Host.Fill(jackpot);
         Host.Fill(game.allGameHandTextComponent); // no parameterless constructor: the fill skips it
         Gather(canvas, game.allGameHandTextComponent);

@@ -41,6 +41,7 @@ public static partial class GameStart
         menu.SliderDailyChallengeHandsLenght = Slider(main, "SliderDailyChallengeHandsLenght", 1, 10, menu.onSliderHandsLenghtChange);
         Label(menu.SliderDailyChallengeHandsLenght.gameObject, "TextHandsLenght");
         Child<Dropdown>(main, "DropdownDailyBotsType");
+        Under(main, menu.ToggleSimulateGiveMedal.gameObject, menu.ToggleSaveScreenShotShowDown.gameObject); // fields: the wired ones are these
         menu.ToggleSimulateGiveMedal = Toggle(main, "ToggleSimulateGiveMedal");
         menu.ToggleSaveScreenShotShowDown = Toggle(main, "ToggleSaveScreenShotShowDown");
         Under(main, menu.ImagePanelNotEnoughCoins).SetActive(false);
@@ -94,7 +95,10 @@ public static partial class GameStart
         GameObject jackpotCanvas = Under(lobby, menu.CanvasOneMilionPrize);
         jackpotCanvas.SetActive(false);
         OneMilionJackPot jackpot = jackpotCanvas.AddComponent<OneMilionJackPot>();
+        jackpot.mainCanvas = jackpotCanvas.GetComponent<Canvas>(); // the close button hides this canvas
         Host.Fill(jackpot);
+        Gather(jackpotCanvas, jackpot); // the medal buttons and panels belong to the jackpot screen
+        jackpot.mainPanelShowCongratulations.SetActive(false);
         Buttons(jackpotCanvas, jackpot.gotButtonClick, "ButtonInsertMedal", "ButtonClenUpMedal", "ButtonCloseMedalsJackPot");
         Buttons(jackpot.mainPanelShowCongratulations, jackpot.gotButtonClick, "ButtonCollectOneMilionJackPot");
         for (int i = 1; i <= 14; i++) jackpot.startList.Add(Child<Button>(jackpotCanvas, "ButtonStar_" + i));

@@ -431,9 +431,10 @@ public class TennesseeMainMenuController : MonoBehaviour
 
             case "ButtonCloseDealerChoice":
                 {
+                    // Saved before the canvas hides: hidden toggles are not found.
+                    this.saveDealerChoice();
                     this.CanvasDealer.SetActive(false);
                     this.CanvasMainMenu.SetActive(true);
-                    this.saveDealerChoice();
                     break;
                 }
             case "ButtonDealerChoice":
