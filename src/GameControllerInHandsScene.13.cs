@@ -106,6 +106,7 @@ public partial class GameControllerInHandsScene : MonoBehaviour
                                 break;
                             case 4://BOAT phase
                                 allCards.AddRange(playerDataController.allPlayersPlayerDataList[ii].playerCards);
+                                onlyPlayerOwnerCards.AddRange(playerDataController.allPlayersPlayerDataList[ii].playerCards);
                                 onlyTableCards4Debug = cardsContainer.getAllTableCards();
                                 // With 4 own cards, at most the first 3 table cards count. For
                                 // example, 4 own cards and 4 table cards give 4 + 3 = 7 cards
@@ -137,6 +138,7 @@ public partial class GameControllerInHandsScene : MonoBehaviour
                                 break;
                             case 5://TURN phase
                                 allCards.AddRange(playerDataController.allPlayersPlayerDataList[ii].playerCards);
+                                onlyPlayerOwnerCards.AddRange(playerDataController.allPlayersPlayerDataList[ii].playerCards);
                                 onlyTableCards4Debug = cardsContainer.getAllTableCards();
                                 // With 5 own cards, at most the first 2 table cards count. For
                                 // example, 5 own cards and 4 table cards give 5 + 2 = 7 cards

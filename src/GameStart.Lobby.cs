@@ -170,7 +170,8 @@ public static partial class GameStart
 
         GameObject avatars = choice.PanelPlayerAvatarChoice;
         Buttons(avatars, choice.gotButtonClick, "ButtonPlayFromPlayerAvatarChoice", "ButtonExitFromPlayerAvatarChoice");
-        choice.togglePlayerAvatarRoot.SetParent(avatars.transform);
+        // The avatar is read after its panel hides (setPlayerAvatar finds active toggles only), so
+        // the toggles stay outside that panel.
         ToggleGroup avatarGroup = choice.togglePlayerAvatarRoot.gameObject.AddComponent<ToggleGroup>();
         for (int i = 0; i < choice.scriptableData.PlayerAvatarList.Count; i++)
             Toggle(choice.togglePlayerAvatarRoot.gameObject, "Toggle_" + i, avatarGroup).isOn = i == 0;

@@ -70,8 +70,7 @@ namespace UnityEngine
             PlayerPrefs.Load();
             if (!prefixesRegistered) RedirectingRequestCreator.Register();
             prefixesRegistered = true;
-            foreach (GameObject g in objects) g.destroyed = true;
-            objects = new List<GameObject>();
+            UnloadScene();
             routines.Clear(); invokes.Clear(); toDestroy.Clear(); nextFrame.Clear();
             Time.timeScale = 1f; Time.scaledTime = 0; Time.unscaledTime = 0;
             pendingScene = null; CurrentScene = null; quitting = false;
@@ -442,16 +441,22 @@ namespace UnityEngine
             pendingOperation = operation;
         }
 
-        private static void LoadPendingScene()
+        /// <summary>Disables and destroys every object of the current scene.</summary>
+        private static void UnloadScene()
         {
-            string name = pendingScene;
-            AsyncOperation operation = pendingOperation;
-            pendingScene = null;
             foreach (GameObject g in objects.Where(o => !o.destroyed && o.activeInHierarchy).ToList())
                 foreach (MonoBehaviour mb in g.components.OfType<MonoBehaviour>())
                     if (mb.awoken && mb.enabled) Call(mb, "OnDisable");
             foreach (GameObject g in objects) { g.destroyed = true; foreach (Component c in g.components) c.destroyed = true; }
             objects = new List<GameObject>();
+        }
+
+        private static void LoadPendingScene()
+        {
+            string name = pendingScene;
+            AsyncOperation operation = pendingOperation;
+            pendingScene = null;
+            UnloadScene();
             routines.Clear(); invokes.Clear(); toDestroy.Clear(); leftEmpty.Clear();
 
             CurrentScene = name;
