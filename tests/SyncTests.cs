@@ -37,4 +37,23 @@ public class SyncTests
         Assert.Contains("no active Selectable named ButtonPlayFreePlay_10K", shown);
         Assert.True(GameObject.Find("CanvasCantPlay") != null);
     }
+
+    [Fact]
+    public void FacebookPlayerGetsWhatTheServerHoldsUnlockedOnAnotherDevice()
+    {
+        string nick = "D" + Guid.NewGuid().ToString("N").Substring(0, 8);
+        Session first = new Session(online: true).LoggedIn(nick);
+        PlayerPrefs.SetString("PLAYER_MAIL", nick + "@mail.example");
+        PlayerWebDataManagement.SetFielsValue("CAN_PLAY_COWBOY", "1");
+        PlayerWebDataManagement.SetFielsValue("unlock_321", "1");
+
+        Session other = new Session(online: true).LoggedIn(nick);
+        PlayerPrefs.SetString("PLAYER_MAIL", nick + "@mail.example");
+        PlayerPrefs.SetString("FINAL_LOGIN_TYPE", "FACEBOOK");
+        Session next = new Session(online: true, dataFolder: other.DataFolder);
+        next.Run("wait 3");
+        Assert.True(PlayerPrefs.HasKey("CAN_PLAY_COWBOY"));
+        Assert.True(GallaDex.CardsUtility.BBCommonStaticFunctions.fileExists("unlock_321"));
+        Assert.False(GallaDex.CardsUtility.BBCommonStaticFunctions.fileExists("unlock_123"));
+    }
 }
