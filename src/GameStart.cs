@@ -42,11 +42,15 @@ public static partial class GameStart
         return c;
     }
 
-    /// <summary>The named child of parent (made if missing), carrying a component of type T.</summary>
+    /// <summary>
+    /// The named child of parent, carrying a component of type T. A missing child is made, or is the
+    /// loose object the fill made for an inspector field of that name, so that field and child are one.
+    /// </summary>
     static T Child<T>(GameObject parent, string name) where T : Component
     {
-        Transform t = parent.transform.Find(name);
-        GameObject go = t != null ? t.gameObject : new GameObject(name);
+        GameObject loose = GameObject.Find(name);
+        GameObject go = loose != null && loose.transform.parent == null && loose != parent ? loose
+            : parent.transform.Find(name)?.gameObject ?? new GameObject(name);
         go.transform.SetParent(parent.transform, false);
         return go.GetComponent<T>() ?? go.AddComponent<T>();
     }

@@ -536,7 +536,7 @@ namespace UnityEngine
                 }
                 if (type == typeof(GameObject)) return Placeholder(name, null);
                 if (type == typeof(Transform) || type == typeof(RectTransform)) return Placeholder(name, null).transform;
-                if (typeof(Component).IsAssignableFrom(type)) return type.IsAbstract ? current : Placeholder(name, null).GetComponent(type) ?? Placeholder(name, null).AddComponent(type);
+                if (typeof(Component).IsAssignableFrom(type)) return type.IsAbstract ? current : Placeholder(name, null).AddComponent(type);
                 if (typeof(ScriptableObject).IsAssignableFrom(type)) return Resources.Load(type.Name, type) ?? Activator.CreateInstance(type);
                 if (type.IsAbstract) return current;
                 Object blank = (Object)Activator.CreateInstance(type);
