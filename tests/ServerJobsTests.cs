@@ -94,4 +94,21 @@ public class ServerJobsTests
         string shown = s.Run("wait 1", "click ButtonViewLeaderboard", "wait 3", "click ButtonWorlRank", "texts");
         Assert.Contains("TextMessageOnMainleaderboard: Can Not Connect To Internet...", shown);
     }
+
+    [Fact]
+    public void DailyBoardListsTheChallengeAndZoomsOnItsDay()
+    {
+        string nick = NewNick();
+        Session s = new Session(online: true, seed: 2).LoggedIn(nick);
+        s.Run("wait 1", "set SliderDailyChallengeHandsLenght 1", "click ButtonPlayDaylyChallengeFromMainLobby", "wait 3",
+              "click ButtonPlayFromPlayerAvatarChoice", "wait 3", "click ButtonPopUpStartGameHandOK");
+        for (int i = 0; i < 80 && !s.Output.Contains("Challenge Ends"); i++)
+            s.Run("click ButtonPopUpMakeNormalBetSEE", "click ButtonDiscard_1", "click ButtonHelp_MenOver", "wait 2", "texts");
+        string day = DateTime.UtcNow.ToString("yyyy-MM-dd");
+        string shown = s.Run("wait 5", "click ButtonGoMainMenu", "click ButtonQuitHandYES", "wait 3", "click ButtonViewLeaderboard", "wait 3",
+                             "click ButtonDailyChallengeWinningsLB", "wait 1", "click ButtonZoom_" + day, "wait 1", "texts");
+        Assert.Contains("gotZoomButton : ButtonZoom_" + day, shown);
+        Assert.Matches("PlayersRankingItemDate\\(Clone\\)/TextName: " + nick, shown);
+        Assert.DoesNotContain("Exception:", s.Output);
+    }
 }

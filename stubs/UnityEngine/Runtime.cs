@@ -108,7 +108,7 @@ namespace UnityEngine
 
     /// <summary>
     /// Loads from the Resources folder beside the program: "path.txt" is a TextAsset, "path.json" a
-    /// ScriptableObject ("$type" names its class). What is not there is missing art: a blank
+    /// ScriptableObject ("$type" names its class) or a prefab ("$type" GameObject, with its components). What is not there is missing art: a blank
     /// placeholder prefab, except for a TextAsset, which is null as in Unity.
     /// </summary>
     public static class Resources
@@ -154,6 +154,14 @@ namespace UnityEngine
         {
             JsonElement root = JsonDocument.Parse(json).RootElement;
             Type type = Host.FindType(root.GetProperty("$type").GetString());
+            if (type == typeof(GameObject))
+            {
+                // A prefab: a blank object carrying the components the game looks for on it.
+                GameObject prefab = new GameObject("", true) { isPlaceholder = true };
+                foreach (JsonElement component in root.GetProperty("components").EnumerateArray())
+                    prefab.AddComponent(Host.FindType(component.GetString()));
+                return prefab;
+            }
             object target = Activator.CreateInstance(type);
             Fill(target, root);
             return (Object)target;
