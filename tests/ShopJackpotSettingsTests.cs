@@ -114,6 +114,24 @@ public class ShopJackpotSettingsTests
         Assert.DoesNotContain("Exception:", s.Output);
     }
 
+    // J14: a tournament won to its end records the hand type's gold medal (needs the server: medals are reported to it)
+    [Fact]
+    public void TournamentWonToItsEndRecordsItsGoldMedal()
+    {
+        Session s = new Session(online: true, seed: 3).LoggedIn("Medalist");
+        PlayerPrefs.SetString("PLAYER_MAIL", "medalist@mail.example");
+        PlayerPrefs.SetInt("CAN_PLAY_COWBOY", 1);
+        s.Run(Join(StartFreeHandWithCrazyHands, new[] { "click ToggleShowDebug" },
+            new[] { "0", "1", "3" }.SelectMany(seat => new[] { "set DropdownSetBotOut " + seat, "click ButtonSetBotOut", "click ButtonCollectBountyHunter" })));
+        for (int i = 0; i < 80 && !s.Output.Contains("End Of Tournament"); i++) s.Run(PlayOn(1));
+        string shown = s.Run("click ButtonPopUpGameOverGetMedals", "wait 8", "texts");
+        Assert.Contains("PanelRoundEnds/TextInfo: Winner Hand 1 : Medalist    End Of Tournament", shown);
+        Assert.Contains("ImageGoldWinner/Text: Medalist", shown);
+        Assert.Equal(1, PlayerPrefs.GetInt("GOLD_MEDALS"));
+        Assert.Contains(TennesseHandHelper.SharedGameHandType.ToString().TrimStart('_') + "_gold", BBCommonStaticFunctions.getStringList("ckjp", true));
+        Assert.DoesNotContain("Exception:", s.Output);
+    }
+
     // J18
     [Fact]
     public void SettingsAndDealerChoiceAreSavedOnClose()
