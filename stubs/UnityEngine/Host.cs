@@ -324,9 +324,10 @@ namespace UnityEngine
             return result;
         }
 
-        internal static List<MonoBehaviour> Behaviours(GameObject root, bool activeOnly)
+        /// <summary>The behaviours on the object and its descendants that are active in the hierarchy.</summary>
+        internal static List<MonoBehaviour> Behaviours(GameObject root)
         {
-            return Tree(root, !activeOnly).SelectMany(g => g.components.OfType<MonoBehaviour>()).ToList();
+            return Tree(root, false).SelectMany(g => g.components.OfType<MonoBehaviour>()).ToList();
         }
 
         internal static string PathOf(GameObject g)
@@ -338,12 +339,6 @@ namespace UnityEngine
         {
             if (!mb.awoken) { mb.awoken = true; Call(mb, "Awake"); }
             if (mb.enabled && !mb.destroyed && mb.gameObject.activeInHierarchy) Call(mb, "OnEnable");
-        }
-
-        internal static void Enable(MonoBehaviour mb)
-        {
-            if (!mb.awoken) { mb.awoken = true; Call(mb, "Awake"); }
-            Call(mb, "OnEnable");
         }
 
         internal static void Deactivate(MonoBehaviour mb)
@@ -598,7 +593,7 @@ namespace UnityEngine
             foreach (KeyValuePair<object, object> pair in map.ToList())
                 if (pair.Key is Component from && !(from is Transform)) CopyFields(from, (Component)pair.Value, map);
             if (!building && root.activeInHierarchy)
-                foreach (MonoBehaviour mb in Behaviours(root, true)) Activate(mb);
+                foreach (MonoBehaviour mb in Behaviours(root)) Activate(mb);
             return root;
         }
 

@@ -68,7 +68,7 @@ namespace UnityEngine
                 isEnabled = value;
                 if (this is MonoBehaviour mb && owner != null && owner.activeInHierarchy && !Host.building)
                 {
-                    if (value) Host.Enable(mb); else Host.Call(mb, "OnDisable");
+                    if (value) Host.Activate(mb); else Host.Call(mb, "OnDisable");
                 }
             }
         }
@@ -120,11 +120,11 @@ namespace UnityEngine
         {
             if (activeSelf_ == value) return;
             bool was = activeInHierarchy;
-            List<MonoBehaviour> before = was ? Host.Behaviours(this, true) : null;
+            List<MonoBehaviour> before = was ? Host.Behaviours(this) : null;
             activeSelf_ = value;
             if (Host.building || isAsset) return;
             if (!was && activeInHierarchy)
-                foreach (MonoBehaviour mb in Host.Behaviours(this, true)) Host.Activate(mb);
+                foreach (MonoBehaviour mb in Host.Behaviours(this)) Host.Activate(mb);
             else if (was && !activeInHierarchy)
                 foreach (MonoBehaviour mb in before) Host.Deactivate(mb);
         }
@@ -136,7 +136,6 @@ namespace UnityEngine
                 return (T)(object)AddComponent(typeof(T));
             return default(T);
         }
-        public Component GetComponent(Type type) { return components.FirstOrDefault(c => type.IsInstanceOfType(c)); }
 
         public T GetComponentInChildren<T>()
         {
