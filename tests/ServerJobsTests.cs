@@ -12,9 +12,14 @@ public class ServerJobsTests
 
     static string MailedPin(string mail)
     {
-        string log = File.ReadAllText(Environment.GetEnvironmentVariable("TEST_GAME_SERVER_LOG"));
-        int at = log.LastIndexOf("MAIL to=" + mail, StringComparison.Ordinal);
-        return Regex.Match(log.Substring(at), @"PIN is : (\d{4})").Groups[1].Value;
+        // The game does not wait for the mail request, so the server may print it a moment later.
+        for (int tries = 0; ; tries++)
+        {
+            string log = File.ReadAllText(Environment.GetEnvironmentVariable("TEST_GAME_SERVER_LOG"));
+            Match pin = Regex.Match(log, "MAIL to=" + Regex.Escape(mail) + @"[^\n]*\n[^\n]*PIN is : (\d{4})");
+            if (pin.Success || tries == 50) return pin.Groups[1].Value;
+            System.Threading.Thread.Sleep(100);
+        }
     }
 
     [Fact]
