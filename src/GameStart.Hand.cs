@@ -252,14 +252,6 @@ public static partial class GameStart
         return new List<BotsSettings.HighCardCheckTypeHighCardBasedOncards>(new BotsSettings.HighCardCheckTypeHighCardBasedOncards[9]);
     }
 
-    /// <summary>A scene panel (a placeholder the fill made) put under parent, shown or hidden.</summary>
-    static GameObject Panel(GameObject parent, GameObject panel, bool active)
-    {
-        Under(parent, panel);
-        panel.SetActive(active);
-        return panel;
-    }
-
     static Button DiscardButton(GameObject parent, string name, Action<GameObject> handler)
     {
         Buttons(parent, handler, name);

@@ -44,14 +44,12 @@ public static partial class GameStart
         Under(main, menu.ToggleSimulateGiveMedal.gameObject, menu.ToggleSaveScreenShotShowDown.gameObject); // fields: the wired ones are these
         menu.ToggleSimulateGiveMedal = Toggle(main, "ToggleSimulateGiveMedal");
         menu.ToggleSaveScreenShotShowDown = Toggle(main, "ToggleSaveScreenShotShowDown");
-        Under(main, menu.ImagePanelNotEnoughCoins).SetActive(false);
-        GameObject newVersion = Under(main, menu.ImagePanelNewVersion);
-        newVersion.SetActive(false);
+        Panel(main, menu.ImagePanelNotEnoughCoins, false);
+        GameObject newVersion = Panel(main, menu.ImagePanelNewVersion, false);
         Buttons(newVersion, menu.gotButtonClick, "ButtonNewVersionDownload", "ButtonNewVersionSkip");
         Label(newVersion, "TextPlatformLink");
 
-        GameObject settings = Under(lobby, menu.CanvasSettings);
-        settings.SetActive(false);
+        GameObject settings = Panel(lobby, menu.CanvasSettings, false);
         // The settings controls are fields (placeholders): under the panel, so the wired one is the one used.
         Under(settings, menu.ToggleSafari_0.gameObject, menu.ToggleTribal_1.gameObject, menu.ToggleAlpine_2.gameObject, menu.ToggleMusic.gameObject,
             menu.ToggleSoundsFX.gameObject, menu.ToggleSpeed_slow.gameObject, menu.ToggleSpeed_medium.gameObject, menu.ToggleSpeed_fast.gameObject,
@@ -72,28 +70,24 @@ public static partial class GameStart
         Label(Slider(settings, "SecsBetweenSelection", 0.5f, 3, menu.OnSelectionPlayerChange).gameObject, "TextSecs");
         menu.audioSourceListenMusic = Child<AudioSource>(settings, "AudioSourceListenMusic");
 
-        GameObject dealer = Under(lobby, menu.CanvasDealer);
-        dealer.SetActive(false);
+        GameObject dealer = Panel(lobby, menu.CanvasDealer, false);
         Buttons(dealer, menu.gotButtonClick, "ButtonCloseDealerChoice");
         GameObject dealers = Under(dealer, menu.DealersToggleRoot);
         ToggleGroup dealerGroup = dealers.AddComponent<ToggleGroup>();
         for (int i = 0; i < menu.dataContainerScriptable.dealersData.Count; i++) Toggle(dealers, "ToggleDealer_" + i, dealerGroup);
 
-        GameObject invite = Under(lobby, menu.inviteManagement.MainCanvas);
-        invite.SetActive(false);
+        GameObject invite = Panel(lobby, menu.inviteManagement.MainCanvas, false);
         Buttons(invite, menu.gotButtonClick, "ButtonInviteFriendExecute", "ButtonCloseInvite");
         menu.inviteManagement.toggleMAIL = Toggle(invite, "ToggleMAIL");
         menu.inviteManagement.toggleSMS = Toggle(invite, "ToggleSMS");
         menu.inviteManagement.toggleWApp = Toggle(invite, "ToggleWApp");
 
-        Under(lobby, menu.CanvasCantPlay).SetActive(false);
-        Under(lobby, menu.CanvasAdvancedHelp).SetActive(false);
-        GameObject tournaments = Under(lobby, menu.CanvasTournamentAdvice);
-        tournaments.SetActive(false);
+        Panel(lobby, menu.CanvasCantPlay, false);
+        Panel(lobby, menu.CanvasAdvancedHelp, false);
+        GameObject tournaments = Panel(lobby, menu.CanvasTournamentAdvice, false);
         Buttons(tournaments, menu.gotButtonClick, "ButtonBackOnTournamentAdvice");
 
-        GameObject jackpotCanvas = Under(lobby, menu.CanvasOneMilionPrize);
-        jackpotCanvas.SetActive(false);
+        GameObject jackpotCanvas = Panel(lobby, menu.CanvasOneMilionPrize, false);
         OneMilionJackPot jackpot = jackpotCanvas.AddComponent<OneMilionJackPot>();
         jackpot.mainCanvas = jackpotCanvas.GetComponent<Canvas>(); // the close button hides this canvas
         Host.Fill(jackpot);
@@ -103,8 +97,7 @@ public static partial class GameStart
         Buttons(jackpot.mainPanelShowCongratulations, jackpot.gotButtonClick, "ButtonCollectOneMilionJackPot");
         for (int i = 1; i <= 14; i++) jackpot.startList.Add(Child<Button>(jackpotCanvas, "ButtonStar_" + i));
 
-        GameObject bankrollCanvas = Under(lobby, menu.CanvasbankRollRanking);
-        bankrollCanvas.SetActive(false);
+        GameObject bankrollCanvas = Panel(lobby, menu.CanvasbankRollRanking, false);
         LeaderboardExtended highRollers = bankrollCanvas.AddComponent<LeaderboardExtended>();
         highRollers.CanvasMain = main;
         Host.Fill(highRollers);
@@ -128,11 +121,9 @@ public static partial class GameStart
         Under(loginCanvas, login.TextMessage.gameObject, login.InputFieldNickName.gameObject, login.InputFieldEMail.gameObject, login.ButtonSaveNick.gameObject);
         login.InputFieldNickName.onValueChanged.AddListener(_ => login.onNickEditChange(login.InputFieldNickName));
         Buttons(loginCanvas, login.GotButtonClick, "ButtonSaveNick", "ButtonPrivacyPolicy");
-        GameObject policy = Under(loginCanvas, login.PanelPrivetePolicy);
-        policy.SetActive(false);
+        GameObject policy = Panel(loginCanvas, login.PanelPrivetePolicy, false);
         Buttons(policy, login.GotButtonClick, "ButtonClosePrivacyPolicy");
-        GameObject pin = Under(loginCanvas, login.PanelInsertPIN);
-        pin.SetActive(false);
+        GameObject pin = Panel(loginCanvas, login.PanelInsertPIN, false);
         Under(pin, login.inputFieldPIN.gameObject, login.PINPanelMessage.gameObject, login.ButtonOKGotPIN.gameObject);
         Buttons(pin, login.gotButtonOnValidatePIN, "ButtonOKGotPIN", "ButtonExitFromGetPIN");
     }
@@ -165,8 +156,8 @@ public static partial class GameStart
         ToggleGroup difficultyGroup = choice.GameTypeDifficultToggleRoot.AddComponent<ToggleGroup>();
         foreach (string level in new[] { "Greenhorn", "Cowboy", "Outlaw", "Legend" })
             SavedToggle(choice.GameTypeDifficultToggleRoot, "Toggle_" + level, difficultyGroup);
-        Under(types, choice.ImageCredits).SetActive(false);
-        Under(types, choice.PanelInfoGameType).SetActive(false);
+        Panel(types, choice.ImageCredits, false);
+        Panel(types, choice.PanelInfoGameType, false);
 
         GameObject avatars = choice.PanelPlayerAvatarChoice;
         Buttons(avatars, choice.gotButtonClick, "ButtonPlayFromPlayerAvatarChoice", "ButtonExitFromPlayerAvatarChoice");
@@ -248,7 +239,7 @@ public static partial class GameStart
         {
             HelpController.BubblesData bubble = new HelpController.BubblesData();
             bubble.button = Child<Button>(help.componentsRoot, "ButtonHelpBubble_" + i).gameObject;
-            bubble.button.GetComponent<Button>().onClick.AddListener(() => help.gotButtonClick(bubble.button));
+            Buttons(help.componentsRoot, help.gotButtonClick, bubble.button.name);
             bubble.helpImgContainer = Child<Image>(help.componentsRoot, "ImageHelpBubble_" + i);
             bubble.phaseRoot = help.componentsRoot;
             data.bubblesDtataList.Add(bubble);

@@ -62,6 +62,14 @@ public static partial class GameStart
         return go;
     }
 
+    /// <summary>A scene panel (a placeholder the fill made) put under parent, shown or hidden.</summary>
+    static GameObject Panel(GameObject parent, GameObject panel, bool active)
+    {
+        Under(parent, panel);
+        panel.SetActive(active);
+        return panel;
+    }
+
     /// <summary>Buttons under parent, each passing itself to handler as its inspector call does.</summary>
     static void Buttons(GameObject parent, Action<GameObject> handler, params string[] names)
     {
