@@ -71,7 +71,7 @@ namespace UnityEngine
             if (!prefixesRegistered) RedirectingRequestCreator.Register();
             prefixesRegistered = true;
             UnloadScene();
-            routines.Clear(); invokes.Clear(); toDestroy.Clear(); nextFrame.Clear();
+            nextFrame.Clear();
             Time.timeScale = 1f; Time.scaledTime = 0; Time.unscaledTime = 0;
             pendingScene = null; CurrentScene = null; quitting = false;
         }
@@ -436,7 +436,7 @@ namespace UnityEngine
             pendingOperation = operation;
         }
 
-        /// <summary>Disables and destroys every object of the current scene.</summary>
+        /// <summary>Disables and destroys every object of the current scene, and drops its coroutines, invokes and pending destroys.</summary>
         private static void UnloadScene()
         {
             foreach (GameObject g in objects.Where(o => !o.destroyed && o.activeInHierarchy).ToList())
@@ -444,6 +444,7 @@ namespace UnityEngine
                     if (mb.awoken && mb.enabled) Call(mb, "OnDisable");
             foreach (GameObject g in objects) { g.destroyed = true; foreach (Component c in g.components) c.destroyed = true; }
             objects = new List<GameObject>();
+            routines.Clear(); invokes.Clear(); toDestroy.Clear();
         }
 
         private static void LoadPendingScene()
@@ -452,7 +453,7 @@ namespace UnityEngine
             AsyncOperation operation = pendingOperation;
             pendingScene = null;
             UnloadScene();
-            routines.Clear(); invokes.Clear(); toDestroy.Clear(); leftEmpty.Clear();
+            leftEmpty.Clear();
 
             CurrentScene = name;
             building = true;
