@@ -142,7 +142,7 @@ static class Program
             case "PlayerExists":
                 return data == null ? "0" : "1";
             case "InsertNewPlayer":
-                if (data == null) PlayerData[key] = new Dictionary<string, string>();
+                Player(key);
                 return "done";
             case "getAlldata":
                 if (data == null) return "EMPTY";
@@ -169,14 +169,17 @@ static class Program
         }
     }
 
-    static Dictionary<string, string> Player(string key)
+    static Dictionary<string, string> Player(string key) => Entry(PlayerData, key, () => new Dictionary<string, string>());
+
+    /// <summary>The entry of map under key, made first when there is none.</summary>
+    static V Entry<V>(Dictionary<string, V> map, string key, Func<V> make)
     {
-        if (!PlayerData.TryGetValue(key, out Dictionary<string, string> data))
+        if (!map.TryGetValue(key, out V value))
         {
-            data = new Dictionary<string, string>();
-            PlayerData[key] = data;
+            value = make();
+            map[key] = value;
         }
-        return data;
+        return value;
     }
 
     // ---- getPlayerInfo.php ----
@@ -195,11 +198,7 @@ static class Program
     {
         string table = Get(f, "table");
         string name = Get(f, "name");
-        if (!Tables.TryGetValue(table, out Dictionary<string, Row> rows))
-        {
-            rows = new Dictionary<string, Row>();
-            Tables[table] = rows;
-        }
+        Dictionary<string, Row> rows = Entry(Tables, table, () => new Dictionary<string, Row>());
 
         if (Get(f, "freeString") == "GETVALUE")
         {
@@ -280,15 +279,11 @@ static class Program
             case "getLossess": return values == null ? "NOT_FOUND" : Fmt(values[0]);
             case "getWinnings": return values == null ? "NOT_FOUND" : Fmt(values[1]);
             case "insert":
-                if (values == null) Competition[key] = new double[2];
+                Entry(Competition, key, () => new double[2]);
                 return "SUCCESS";
             case "updateLossess":
             case "updateWinnings":
-                if (values == null)
-                {
-                    values = new double[2];
-                    Competition[key] = values;
-                }
+                values = Entry(Competition, key, () => new double[2]);
                 values[Get(f, "action") == "updateLossess" ? 0 : 1] = Num(Get(f, "value"));
                 return "SUCCESS";
             default:
