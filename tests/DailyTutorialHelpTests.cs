@@ -15,15 +15,6 @@ public class DailyTutorialHelpTests
 {
     // ---- helpers ---------------------------------------------------------------------------------
 
-    /// <summary>Repeats the player's moves until the game printed what done looks for.</summary>
-    static string PlayUntil(Session s, Func<string, bool> done, int rounds, params string[] moves)
-    {
-        string all = "";
-        for (int i = 0; i < rounds && !done(all); i++) all += s.Run(moves);
-        Assert.True(done(all), "the game never got there; last output:\n" + all.Substring(Math.Max(0, all.Length - 3000)));
-        return all;
-    }
-
     static readonly string[] HandMoves = { "click ButtonPopUpMakeNormalBetSEE", "click ButtonDiscard_1", "click ButtonHelp_MenOver", "wait 2" };
 
     static void NoErrors(string output)
@@ -70,7 +61,7 @@ public class DailyTutorialHelpTests
         Assert.Equal(LocalBotsAIHelper.PLAYINGSTYLE.AGRESSIVE, LocalBotsAIHelper.sharedBotsStyle);
 
         // Two rounds: the round-end button leads to round 2; the last round names the winner.
-        string played = start + PlayUntil(s, o => o.Contains("Challenge Ends, The Winner : "), 200,
+        string played = start + s.PlayUntil(o => o.Contains("Challenge Ends, The Winner : "), 200,
             HandMoves.Concat(new[] { "click ButtonPopUpGameOverAgain", "texts" }).ToArray());
         NoErrors(played);
         Assert.Equal(DeckCards(1, Today).Take(10), DealtCards(played, 1, 10));
@@ -123,7 +114,7 @@ public class DailyTutorialHelpTests
         float coins = CoinsSystemScriptable.static_getPlayerCoins();
 
         // After the first cards the hand waits: time passes, the next phase does not come.
-        string first = start + PlayUntil(s, o => o.Contains("GivenFirstCards tutorialPhaseCounter : 2"), 60, HandMoves);
+        string first = start + s.PlayUntil(o => o.Contains("GivenFirstCards tutorialPhaseCounter : 2"), 60, HandMoves);
         string waiting = s.Run("wait 10", "waitfor TutorialStep_2 1");
         Assert.DoesNotContain("gotHandScenePhase-------> : HOLE", waiting);
         Assert.DoesNotContain("did not come", waiting); // the step's hint shows
@@ -132,7 +123,7 @@ public class DailyTutorialHelpTests
         Assert.Contains("gotHandScenePhase-------> : HOLE", next);
         Assert.Contains("ButtonTutorialNext is not interactable", next);
 
-        string rest = PlayUntil(s, o => o.Contains("ShowDownPhaseDone tutorialPhaseCounter : 12"), 200,
+        string rest = s.PlayUntil(o => o.Contains("ShowDownPhaseDone tutorialPhaseCounter : 12"), 200,
             new[] { "click ButtonTutorialGoOn" }.Concat(HandMoves).ToArray());
         string all = first + waiting + next + rest;
         NoErrors(all);
@@ -178,7 +169,7 @@ public class DailyTutorialHelpTests
         Assert.DoesNotContain("did not come", start);
         Assert.Contains("gotHandScenePhase-------> : BLINDS", start);
 
-        string toMenOver = PlayUntil(s, o => o.Contains("gotHandScenePhase-------> : MENOVER\n"), 60, "click ButtonPopUpMakeNormalBetSEE", "click ButtonDiscard_1", "wait 1");
+        string toMenOver = s.PlayUntil(o => o.Contains("gotHandScenePhase-------> : MENOVER\n"), 60, "click ButtonPopUpMakeNormalBetSEE", "click ButtonDiscard_1", "wait 1");
         s.Run("wait 4");
         Assert.Equal(0f, Time.timeScale); // paused with the men-overboard help on screen
         Assert.NotNull(GameObject.Find("HelpPhase_MenOver"));
@@ -186,7 +177,7 @@ public class DailyTutorialHelpTests
         Assert.Equal(1f, Time.timeScale);
 
         // Help off in the hand: the next phases show no help.
-        string later = s.Run("click ButtonHelpOnOff") + PlayUntil(s, o => o.Contains("SHOW DOWN EXECUTION"), 60, HandMoves);
+        string later = s.Run("click ButtonHelpOnOff") + s.PlayUntil(o => o.Contains("SHOW DOWN EXECUTION"), 60, HandMoves);
         Assert.DoesNotContain("gotHandScenePhase-------> : ", later);
         Assert.Null(GameObject.Find("HelpPhase_Turn"));
         NoErrors(start + toMenOver + later);

@@ -83,7 +83,7 @@ public class ServerJobsTests
         PlayerPrefs.SetInt("SAVED_playedHands", 3);   // a player with earlier hands: the percentage is a number
         s.Run("wait 1", "click ButtonPlayFreePlay_10K", "wait 3", "click ButtonPlayFromPlayerAvatarChoice", "click ToggleCrazyHands",
               "click ButtonPlayFromGameTypeChoice", "wait 3", "click ButtonPopUpStartGameHandOK");
-        for (int i = 0; i < 60 && !s.Output.Contains("Winner Hand 1"); i++) s.Run("click ButtonDiscard_1", "click ButtonHelp_MenOver", "wait 2", "texts");
+        s.PlayUntil(o => o.Contains("Winner Hand 1"), 60, "click ButtonDiscard_1", "click ButtonHelp_MenOver", "wait 2", "texts");
         string shown = s.Run("click ButtonGoMainMenu", "click ButtonQuitHandYES", "wait 3", "click ButtonViewLeaderboard", "wait 3",
                              "click ButtonGetPercentage", "wait 1", "texts");
         Assert.Contains("TextLeaderboardType: Hands Won % (On Min. 10 Hands)", shown);
@@ -107,8 +107,7 @@ public class ServerJobsTests
         Session s = new Session(online: true, seed: 2).LoggedIn(nick);
         s.Run("wait 1", "set SliderDailyChallengeHandsLenght 1", "click ButtonPlayDaylyChallengeFromMainLobby", "wait 3",
               "click ButtonPlayFromPlayerAvatarChoice", "wait 3", "click ButtonPopUpStartGameHandOK");
-        for (int i = 0; i < 80 && !s.Output.Contains("Challenge Ends"); i++)
-            s.Run("click ButtonPopUpMakeNormalBetSEE", "click ButtonDiscard_1", "click ButtonHelp_MenOver", "wait 2", "texts");
+        s.PlayUntil(o => o.Contains("Challenge Ends"), 80, "click ButtonPopUpMakeNormalBetSEE", "click ButtonDiscard_1", "click ButtonHelp_MenOver", "wait 2", "texts");
         string day = DateTime.UtcNow.ToString("yyyy-MM-dd");
         string shown = s.Run("wait 5", "click ButtonGoMainMenu", "click ButtonQuitHandYES", "wait 3", "click ButtonViewLeaderboard", "wait 3",
                              "click ButtonDailyChallengeWinningsLB", "wait 1", "click ButtonZoom_" + day, "wait 1", "texts");

@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using UnityEngine;
 using Xunit;
@@ -22,8 +23,8 @@ public sealed class Session
         Host.Configure(DataFolder, online ? ServerUrl : "", seed);
     }
 
-    /// <summary>The server stand-in .ci/run starts; tests that need it are skipped without it.</summary>
-    public static string ServerUrl => System.Environment.GetEnvironmentVariable("TEST_GAME_SERVER_URL");
+    /// <summary>The server stand-in .ci/run starts.</summary>
+    public static string ServerUrl => Environment.GetEnvironmentVariable("TEST_GAME_SERVER_URL");
 
     /// <summary>Logs a player in by prefs, as a finished login leaves them.</summary>
     public Session LoggedIn(string name = "Tester")
@@ -40,6 +41,15 @@ public sealed class Session
         if (Host.CurrentScene == null) Host.Boot();
         foreach (string c in commands) Host.Execute(c);
         return output.ToString().Substring(from);
+    }
+
+    /// <summary>Repeats the player's moves until what the game printed meanwhile shows done; fails if it never does.</summary>
+    public string PlayUntil(Func<string, bool> done, int rounds, params string[] moves)
+    {
+        string all = "";
+        for (int i = 0; i < rounds && !done(all); i++) all += Run(moves);
+        Assert.True(done(all), "the game never got there; last output:\n" + all.Substring(Math.Max(0, all.Length - 3000)));
+        return all;
     }
 
     public string Output => output.ToString();
