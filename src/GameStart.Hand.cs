@@ -157,8 +157,19 @@ public static partial class GameStart
             seat.playerRoot.name = "Player_" + i;
             Under(canvas, seat.playerRoot.gameObject);
             Gather(seat.playerRoot.gameObject, seat);
+            seat.RankingIncrease.gameObject.SetActive(false); // shown for a while after a ranking rises
             game.uiPositionsOnScreen[i].playerRoot = seat.playerRoot;
         }
+
+        // The dealer's bubbles show on their events; the men-overboard countdown is the one in the bubble.
+        Panel(canvas, game.ImageDealerBouble, false);
+        Under(game.ImageDealerBouble, main.GetComponent<GameHandMenOverBoard>().TextCountDown.gameObject);
+        Panel(canvas, game.ImageDealerBoubleWait, false);
+        Panel(canvas, game.variousUIComponents.ImageDealerBoubleDoubleBlinds, false);
+        // The unlock canvas shows for a few seconds when the human unlocks a difficulty or a game.
+        GameObject unlock = Panel(Panel(canvas, main.GetComponent<GameHandShowDown>().CanvasUnlockCowBoyDifficulty, false), "Panel");
+        Child<Image>(unlock, "ImageUnlockCowBoy");
+        Child<Image>(unlock, "ImageUnlockGame");
 
         Action<GameObject> click = game.gotButtonClick;
         Panel(canvas, game.PanelStartGame, false);
@@ -207,8 +218,13 @@ public static partial class GameStart
 
         GameControllerInHandsScene.BountyHunterPrizeData bounty = game.bountyHunterPrizeData;
         Panel(canvas, bounty.MainCanvas, false);
+        // The texts and images the code fills for the bounty panel show and hide with it; the unlock images with the medals canvas.
+        Under(bounty.MainCanvas, bounty.TextBotName.gameObject, bounty.TextBotNameOnPoster.gameObject, bounty.TextBotPrize.gameObject, bounty.TextTitle.gameObject,
+            bounty.TextTitleMessage.gameObject, bounty.animationsCoins, bounty.botImage.gameObject, bounty.botImage_1.gameObject, bounty.botImage_2.gameObject,
+            bounty.TextPlayerWinnerName.gameObject, bounty.TextPlayerSecondName.gameObject);
         Child<Button>(bounty.MainCanvas, "ButtonCollectBountyHunter").onClick.AddListener(game.gotButtonCollectBountyHunter);
         Panel(canvas, bounty.CanvasGotSuperBonus, false);
+        Under(bounty.CanvasGotSuperBonus, bounty.ImageUnLockOutLow.gameObject, bounty.ImageUnLockLegend.gameObject);
         Child<Button>(bounty.CanvasGotSuperBonus, "ButtonCollectSuperBonus").onClick.AddListener(game.gotButtonCollectSuperBonus);
 
         // Debug tools, shown by ToggleShowDebug.

@@ -105,9 +105,11 @@ public class HandJobsTests
     public void J6J7J8_HandWithBetsAndDiscardShowsWinnerSavesCoinsPlaysAgainAndReturnsToLobby()
     {
         Session s = NewSession(3);
-        string o = ToHand(s) + s.Run("click ButtonPopUpStartGameHandOK");
-        o += PlayHand(s, out int bets, out bool discarded);
+        string o = ToHand(s);
+        Assert.False(Active("CanvasUnlockCowBoyDifficulty") || Active("TextBotName") || Active("ImageDealerBouble")); // shown only on their events
+        o += s.Run("click ButtonPopUpStartGameHandOK") + PlayHand(s, out int bets, out bool discarded);
         string end1 = s.Run("wait 2", "texts");
+        Assert.DoesNotContain("TextCountDown", end1); // the men-overboard countdown hides with the dealer's bubble
         Assert.True(bets >= 3, "human bets executed: " + bets);
         Assert.True(discarded);
         string[] names = Regex.Matches(end1, @"Player_\d/TextPlayerName: (.+)").Select(m => m.Groups[1].Value.Trim()).ToArray();
