@@ -21,6 +21,11 @@ public static partial class GameStart
         lobby.AddComponent<Canvas>();
         TennesseeMainMenuController menu = lobby.AddComponent<TennesseeMainMenuController>();
         menu.PanelHelpRoot = Help(HelpController.HelpSceneList.MainMenu).gameObject;
+        MassagesController messages = Root<MassagesController>("MassagesController"); // before the fill, so the menu gets this one
+        menu.massagesController = messages;
+        messages.canvasRoot.SetActive(false);
+        messages.textMessage.transform.SetParent(messages.canvasRoot.transform);
+        Child<Button>(messages.canvasRoot, "ButtonCloseMessage").onClick.AddListener(messages.gotExitButton);
         Host.Fill(menu);
         lobby.SetActive(loggedIn);
 
@@ -101,14 +106,11 @@ public static partial class GameStart
         LeaderboardExtended highRollers = bankrollCanvas.AddComponent<LeaderboardExtended>();
         highRollers.CanvasMain = main;
         Host.Fill(highRollers);
+        Under(bankrollCanvas, highRollers.PanelViewleaderBoard); // the board's rows show and hide with its canvas
+        highRollers.ScrollViewRanking.transform.SetParent(highRollers.PanelViewleaderBoard.transform);
+        highRollers.leaderBoardContenRoot.SetParent(highRollers.ScrollViewRanking.transform);
         highRollers.ScrollViewRanking.verticalScrollbar = Child<Scrollbar>(highRollers.ScrollViewRanking.gameObject, "Scrollbar Vertical");
         Buttons(bankrollCanvas, highRollers.gotButtonClick, "ButtonBackToMainFromLBBankroll");
-
-        MassagesController messages = Root<MassagesController>("MassagesController");
-        menu.massagesController = messages;
-        messages.canvasRoot.SetActive(false);
-        messages.textMessage.transform.SetParent(messages.canvasRoot.transform);
-        Child<Button>(messages.canvasRoot, "ButtonCloseMessage").onClick.AddListener(messages.gotExitButton);
 
         GameObject loginCanvas = new GameObject("CanvasLogin");
         loginCanvas.AddComponent<Canvas>();

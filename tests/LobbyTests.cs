@@ -11,5 +11,6 @@ public class LobbyTests
         Assert.Contains("TextPlayerTotalCoins: $20,000", shown);
         Assert.Contains("TextPlayerName: Tester", shown);
         Assert.Contains(System.DateTime.Now.ToLongDateString(), shown);
+        Assert.Null(UnityEngine.GameObject.Find("canvasRoot")); // the one message canvas shows only with a message
     }
 }

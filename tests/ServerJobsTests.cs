@@ -64,6 +64,7 @@ public class ServerJobsTests
         Session s = new Session(online: true).LoggedIn(nick);
         string shown = s.Run("wait 1", "click ButtonViewLeaderboardHighRoller", "wait 1", "texts");
         Assert.Matches(nick + "/TextValue: \\$20,000", shown);
+        Assert.DoesNotContain(nick + "/TextValue", s.Run("click ButtonBackToMainFromLBBankroll", "texts")); // the rows close with the board
     }
 
     [Fact]
