@@ -107,16 +107,15 @@ public partial class BotsSettings : MonoBehaviour
 				if (HandType == BotGameHandType.FreeHand)
 				{
 					int num2 = UnityEngine.Random.Range(0, 100);
-					// The roll is tested against the fold and raise values themselves, not against
-					// running totals. With fold 30, raise 50 and see 20, rolls 0-29 fold, 30-49
-					// raise and 50-99 see, so see gets 50% instead of 20%. A raise value at or
-					// below the fold value can never raise.
+					// The roll is tested against running totals of the fold and raise values.
+					// With fold 30, raise 50 and see 20, rolls 0-29 fold, 30-79 raise and 80-99
+					// see.
 					if (num2 < foldPercentage)
 					{
 						newBotsResponse.responseType = NewBotsResponse.ResponseType.FOLD;
 						newBotsResponse.betResponseRaisePercentage = LocalBotsAIHelper.BetResponseRaisePercentage._0;
 					}
-					else if (num2 < raisePercentage)
+					else if (num2 < foldPercentage + raisePercentage)
 					{
 						newBotsResponse.responseType = NewBotsResponse.ResponseType.RAISE;
 						newBotsResponse.betResponseRaisePercentage = betResponseRaisePercentage;
@@ -150,12 +149,12 @@ public partial class BotsSettings : MonoBehaviour
 				}
 				return newBotsResponse;
 			}
-			// With fold at 0, raise is taken only when the roll is above the raise value. With
-			// raise 30, rolls 31-99 lead to the raise path (69%) and rolls 0-30 see.
+			// With fold at 0, raise is taken only when the roll is below the raise value. With
+			// raise 30, rolls 0-29 lead to the raise path (30%) and rolls 30-99 see.
 			if (foldPercentage == 0)
 			{
 				int num4 = UnityEngine.Random.Range(0, 100);
-				if (raisePercentage < num4)
+				if (num4 < raisePercentage)
 				{
 					newBotsResponse.responseType = NewBotsResponse.ResponseType.RAISE;
 					if (HandType == BotGameHandType.FreeHand)
@@ -185,9 +184,9 @@ public partial class BotsSettings : MonoBehaviour
 			if (raisePercentage == 0)
 			{
 				int num5 = UnityEngine.Random.Range(0, 100);
-				// A fold needs a roll above the fold value. With fold 70, rolls 71-99 fold (29%)
+				// A fold needs a roll below the fold value. With fold 70, rolls 0-69 fold (70%)
 				// and the rest see.
-				if (foldPercentage < num5)
+				if (num5 < foldPercentage)
 				{
 					newBotsResponse.responseType = NewBotsResponse.ResponseType.FOLD;
 					newBotsResponse.betResponseRaisePercentage = LocalBotsAIHelper.BetResponseRaisePercentage._0;
@@ -202,8 +201,8 @@ public partial class BotsSettings : MonoBehaviour
 			if (seePercentage == 0)
 			{
 				int num6 = UnityEngine.Random.Range(0, 100);
-				// As above, the bot folds only when the roll exceeds the fold value.
-				if (foldPercentage < num6)
+				// As above, the bot folds only when the roll is below the fold value.
+				if (num6 < foldPercentage)
 				{
 					newBotsResponse.responseType = NewBotsResponse.ResponseType.FOLD;
 					newBotsResponse.betResponseRaisePercentage = LocalBotsAIHelper.BetResponseRaisePercentage._0;

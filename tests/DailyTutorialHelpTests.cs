@@ -163,7 +163,7 @@ public class DailyTutorialHelpTests
     [Fact]
     public void HandShowsEachPhasesHelpAndPausesAtMenOverboardUntilTheBubbleIsClicked()
     {
-        Session s = NewRun();
+        Session s = new Session(seed: 5).LoggedIn();
         string start = s.Run("wait 1", "click ButtonPlayFreePlay_10K", "wait 3", "click ButtonPlayFromPlayerAvatarChoice",
             "click ButtonPlayFromGameTypeChoice", "wait 3", "waitfor ButtonPopUpStartGameHandOK 10", "click ButtonPopUpStartGameHandOK", "waitfor HelpPhase_Blinds 10");
         Assert.DoesNotContain("did not come", start);

@@ -104,7 +104,7 @@ public class HandJobsTests
     [Fact]
     public void J6J7J8_HandWithBetsAndDiscardShowsWinnerSavesCoinsPlaysAgainAndReturnsToLobby()
     {
-        Session s = NewSession(3);
+        Session s = NewSession(5);
         string o = ToHand(s);
         Assert.False(Active("CanvasUnlockCowBoyDifficulty") || Active("TextBotName") || Active("ImageDealerBouble")); // shown only on their events
         o += s.Run("click ButtonPopUpStartGameHandOK") + PlayHand(s, out int bets, out bool discarded);
@@ -137,7 +137,7 @@ public class HandJobsTests
     [Fact]
     public void J20_CrazyHandsPlaysTheHumansBetsAndSpeedUpChangesTheTimings()
     {
-        Session s = NewSession(4);
+        Session s = NewSession(10);
         string o = ToHand(s, "|", "click ToggleCrazyHands") + s.Run("click ButtonPopUpStartGameHandOK");
         Assert.True(GameControllerInHandsScene.staticAutomateHumanPlayerBet);
         var o1 = new StringBuilder(o);

@@ -186,6 +186,27 @@ public class RulesTests
         }
     }
 
+    [Theory]
+    [InlineData(30, 50, 20)]
+    [InlineData(0, 30, 70)]
+    [InlineData(70, 0, 30)]
+    [InlineData(30, 70, 0)]
+    public void NewBotsFreeHandFoldsRaisesAndSeesInTheTablesShares(int fold, int raise, int see)
+    {
+        new Session();
+        BotsSettings settings = new GameObject("BotsSettings").AddComponent<BotsSettings>();
+        BotsSettings.NewTopBotsSettings entry = new BotsSettings.NewTopBotsSettings { BotTypeDifficulty = BotsSettings.BotTypeDifficulty.Cowboy, cardsResultType = Result.Pair };
+        entry.newBotsTypesValuesCards.botCardsToCheckNumber = BotsSettings.BotCardsToCheckNumber._2;
+        entry.newBotsTypesValuesCards.BotsSettingsBetDataDetail.FoldPercentage = fold;
+        entry.newBotsTypesValuesCards.BotsSettingsBetDataDetail.RaisePercentage = raise;
+        entry.newBotsTypesValuesCards.BotsSettingsBetDataDetail.SeePercentage = see;
+        settings.newTopBotsSettings = new List<BotsSettings.NewTopBotsSettings> { entry };
+        var answers = Enumerable.Range(0, 2000).Select(_ => settings.getNewBotsResponse(BotsSettings.BotGameHandType.FreeHand, entry.botType, entry.groupValue,
+            Result.Pair, BotsSettings.BotCardsToCheckNumber._2, BotsSettings.BotTypeDifficulty.Cowboy).responseType).ToList();
+        Assert.InRange(answers.Count(a => a == BotsSettings.NewBotsResponse.ResponseType.FOLD) / 20, fold - 4, fold + 4);
+        Assert.InRange(answers.Count(a => a == BotsSettings.NewBotsResponse.ResponseType.RAISE) / 20, raise - 4, raise + 4);
+    }
+
     // ---- BBCommonStaticFunctions ---------------------------------------------------------------
 
     [Theory]
