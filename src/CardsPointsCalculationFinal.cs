@@ -549,10 +549,9 @@ public class CardsPointsCalculationFinal : MonoBehaviour
                         checkPairFinal = checkPairFinal.OrderByDescending(a => a).ToList();
 
 
-                        // Only the first two of those cards are wanted, but
-                        // getCardsListFromSameRank returns every card of that rank. This can add
-                        // three cards here.
-                        backList.AddRange(cardsCheckingController.getCardsListFromSameRank(cards, (float)checkPairFinal[0]));
+                        // Only the first two of those cards are wanted, because
+                        // getCardsListFromSameRank returns every card of that rank.
+                        backList.AddRange(cardsCheckingController.getCardsListFromSameRank(cards, (float)checkPairFinal[0]).Take(2));
                         pairHighCard = checkPairFinal[0];
                     }
                 else 
@@ -608,7 +607,7 @@ public class CardsPointsCalculationFinal : MonoBehaviour
                         }
                         else
                         {
-                            backList.AddRange(cardsCheckingController.getCardsListFromSameRank(cards, (float)checkPairFinal[0]));
+                            backList.AddRange(cardsCheckingController.getCardsListFromSameRank(cards, (float)checkPairFinal[0]).Take(2));
                             pairHighCard = checkPairFinal[0];
                         }
                     }

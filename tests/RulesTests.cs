@@ -77,6 +77,17 @@ public class RulesTests
         Assert.DoesNotContain(result.winningCardsList, c => c.cardValue.y == 4);
     }
 
+    [Theory]
+    [InlineData("Ah As Ac Kh Ks Kc 2d", Rank.Ace)]
+    [InlineData("Kh Ks Kc 9h 9s 9c 2d", Rank.King)]
+    public void AFullHouseFromTwoTripsTakesTwoCardsOfTheLowerTrips(string cards, Rank high)
+    {
+        CardsCheckingController.CardsCheckResult result = Checker().getCardsResult(Cards(cards), 0);
+        Assert.Equal(Result.FullHouse, result.CardsResultType);
+        Assert.Equal(high, result.highCardInRank);
+        Assert.Equal(5, result.winningCardsList.Count);
+    }
+
     // ---- blinds --------------------------------------------------------------------------------
 
     [Theory]
