@@ -76,7 +76,7 @@ public class FlashingTextScript : MonoBehaviour {
 			if (textToSet == null) {
 				flashingText.text = textToFlash;
 			} else {
-				flashingText.text = "";
+				flashingText.text = textToSet;
 			}
 		}
 		flashingText.color = Color.white;
