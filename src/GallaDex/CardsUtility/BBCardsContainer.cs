@@ -1693,6 +1693,10 @@ namespace GallaDex.CardsUtility
                 }
             }
 
+            // Nothing is dealt once every card of the deck has been given.
+            if (cardToGiveCounterIdx == -1 && cardsContainer.givedCardCounter >= cardsContainer.GlobalDeck.Count)
+                yield break;
+
             GameObject card = null;
             if (infoData.wantStartClosedThenOpenAtEndPos)
             {
