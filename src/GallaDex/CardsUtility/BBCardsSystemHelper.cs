@@ -171,8 +171,8 @@ namespace GallaDex.CardsUtility
         public Transform PanelPlayerHasNotEnoughChipToBet;
         /// <summary>
         /// Holds the active seat, or -1 when no turn is running yet, so that getFirstGoodPlayer
-        /// starts from the first waiting seat. getFirstGoodPlayer writes a position in its own
-        /// filtered list here, and activatePlayerLocal then overwrites it with the value it was
+        /// starts from the first waiting seat. getFirstGoodPlayer writes the chosen seat's
+        /// playerIdx here, and activatePlayerLocal then sets it again with the value it was
         /// given.
         /// </summary>
         public int currentActivePlayer = -1;
@@ -285,9 +285,9 @@ namespace GallaDex.CardsUtility
             else
             {
                 // Marking the answer here stops the turn-end check in activateNextPlayer from
-                // dropping this seat. Find returns null if currentActivePlayer matches no seat,
-                // for example -1 before the first turn.
-                tmpPlayerData = this.playerOnTableDataList.Find((BBCardsSystemHelper.PlayerOnTableData item) => item.playerIdx == this.currentActivePlayer);
+                // dropping this seat. If currentActivePlayer matches no seat, for example -1
+                // before the first turn, a blank record is used instead.
+                tmpPlayerData = this.playerOnTableDataList.Find((BBCardsSystemHelper.PlayerOnTableData item) => item.playerIdx == this.currentActivePlayer) ?? new BBCardsSystemHelper.PlayerOnTableData();
                 tmpPlayerData.gotResponceActionFromPlayer = true;
             }
             Debug.Log("cardsContainer.isMultiplayerRound : " + cardsContainer.isMultiplayerRound + "gotPlayerActionButton : " + _go.name + " tmpPlayerData.playerIdx : " + tmpPlayerData.playerIdx + " tmpPlayerData.playerName : " + tmpPlayerData.playerName);
@@ -749,6 +749,7 @@ namespace GallaDex.CardsUtility
             base.CancelInvoke("activateNextPlayer");
             this.currentCountDown = 0;
             yield return new WaitForSeconds(2f);
+            base.CancelInvoke("activateNextPlayer");
             base.InvokeRepeating("activateNextPlayer", 0f, 1f);
             yield break;
         }
@@ -818,7 +819,7 @@ namespace GallaDex.CardsUtility
             }));
             // Both -1 (no one left) and -100 (dealer's turn) skip activation. getFirstGoodPlayer
             // has already cancelled the tick in the no-player case.
-            if (num != -1)
+            if (num != -1 && num != -100)
             {
                 if (playerOnTableData != null && EventManager.instance != null)
                 {
@@ -843,10 +844,10 @@ namespace GallaDex.CardsUtility
         }
 
         /// <summary>
-        /// Picks the next seat and returns its position among enabled, playing-or-observing,
+        /// Picks the next seat and returns its playerIdx, chosen among enabled, playing-or-observing,
         /// not-out seats. A return of -1 means no one is left (the tick is cancelled and
         /// GotNoPlayersInGameOnTable fires). A return of -100 means the round has reached the last
-        /// seat and the dealer acts next. Each successful pick also writes the position to
+        /// seat and the dealer acts next. Each successful pick also writes the playerIdx to
         /// currentActivePlayer.
         /// </summary>
         public int getFirstGoodPlayer()
@@ -893,8 +894,8 @@ namespace GallaDex.CardsUtility
                 {
                     if (list[i].isEnabledPosition && list[i].playerStateOnGameHand == BBCardsSystemHelper.PlayerStateOnGameHand.IsWaitingForTurn)
                     {
-                        result = i;
-                        this.currentActivePlayer = i;
+                        result = list[i].playerIdx;
+                        this.currentActivePlayer = list[i].playerIdx;
                         Debug.Log("getFirstGoodPlayer --------------- *-1* -------------------> : " + i);
                         if (EventManager.instance != null)
                         {
@@ -918,7 +919,8 @@ namespace GallaDex.CardsUtility
                 // The wrap check uses a wider list that includes out-of-hand seats, so the round
                 // only counts as finished once the last enabled seat has been passed.
                 List<BBCardsSystemHelper.PlayerOnTableData> list2 = this.playerOnTableDataList.FindAll((BBCardsSystemHelper.PlayerOnTableData item) => item.isEnabledPosition && (item.playerStateOnTable == BBCardsSystemHelper.PlayerStateOnTable.IsPlaying || item.playerStateOnTable == BBCardsSystemHelper.PlayerStateOnTable.Isobserving));
-                if (this.currentActivePlayer == list2.Count - 1)
+                int currentPos = list2.FindIndex((BBCardsSystemHelper.PlayerOnTableData item) => item.playerIdx == this.currentActivePlayer);
+                if (currentPos == list2.Count - 1)
                 {
                     switch (this.gameHandDealerBehavior)
                     {
@@ -928,7 +930,7 @@ namespace GallaDex.CardsUtility
                         // Clearing currentActivePlayer first sends the nested call down the -1
                         // branch.
                         this.currentActivePlayer = -1;
-                        this.getFirstGoodPlayer();
+                        result = this.getFirstGoodPlayer();
                         break;
                     case BBCardsSystemHelper.GameHandDealerBehavior.DealerInteractWhitCardsAtRoundEnds:
                         // Resetting to -1 makes the next round start from the first seat after the
@@ -940,14 +942,14 @@ namespace GallaDex.CardsUtility
                 }
                 else
                 {
-                    for (int j = this.currentActivePlayer + 1; j < list2.Count; j++)
+                    for (int j = currentPos + 1; j < list2.Count; j++)
                     {
                         if (list2[j].isEnabledPosition)
                         {
                             if (list2[j].playerStateOnGameHand == BBCardsSystemHelper.PlayerStateOnGameHand.IsWaitingForTurn)
                             {
-                                result = j;
-                                this.currentActivePlayer = j;
+                                result = list2[j].playerIdx;
+                                this.currentActivePlayer = list2[j].playerIdx;
                                 Debug.Log(string.Concat(new object[]
                                 {
                                     this.currentActivePlayer,
@@ -1111,9 +1113,8 @@ namespace GallaDex.CardsUtility
             }
             if (!isMultiplayer)
             {
-                // The local countdown is always started in activating mode, whatever wantActivate
-                // was.
-                StartCoroutine(countDownForPlayer(playerIdx, true, false));
+                // The local countdown runs in the mode given by wantActivate.
+                StartCoroutine(countDownForPlayer(playerIdx, wantActivate, false));
             }
         }
 
@@ -1121,11 +1122,11 @@ namespace GallaDex.CardsUtility
         /// Activating mode counts from mainChangeStateEverySeconds down to 0, one step and beep per
         /// second. For example, 20 gives 20 waits and shows 19 through 0, after which the seat is
         /// dropped. Non-activating mode signals a running countdown to stop and shows 0. While any
-        /// countdown runs, countDownInvoking makes later calls return at once.
+        /// countdown runs, countDownInvoking makes later activating calls return at once.
         /// </summary>
         private IEnumerator countDownForPlayer(int playerIdx, bool wantActivate = true, bool isMultiplayer = false)
         {
-            if (countDownInvoking)
+            if (countDownInvoking && wantActivate)
             {
                 yield break;
             }
