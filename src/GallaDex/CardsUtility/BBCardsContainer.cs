@@ -1644,7 +1644,7 @@ namespace GallaDex.CardsUtility
             card.transform.eulerAngles = new Vector3(-45, 180, 0);
 
             if (EventManager.instance != null)
-                EventManager.triggerEvent("GotGiveCardTotable", "name=" + card.name + "#CardPosIdx=" + cardPosIdx + "#cardNameCode=" + newTableCardInfo.cardNameCode + "#suit=" + card.GetComponent<BBcard>().cardValue.x + "#rank=" + card.GetComponent<BBcard>().cardValue.y + "#color=" + card.GetComponent<BBcard>().cardColor + "#face=" + card.GetComponent<BBcard>().cardFaceMode + "#GameObjectFrom=" + this.gameObject.name + "#Script=BBCardsContainer#Function=giveCardToTableExecute#currentCardOnDeck=" + givedCardCounter +  "#totalDeckCards=" + GlobalDeck.Count);
+                EventManager.triggerEvent("GotGiveCardToTable", "name=" + card.name + "#CardPosIdx=" + cardPosIdx + "#cardNameCode=" + newTableCardInfo.cardNameCode + "#suit=" + card.GetComponent<BBcard>().cardValue.x + "#rank=" + card.GetComponent<BBcard>().cardValue.y + "#color=" + card.GetComponent<BBcard>().cardColor + "#face=" + card.GetComponent<BBcard>().cardFaceMode + "#GameObjectFrom=" + this.gameObject.name + "#Script=BBCardsContainer#Function=giveCardToTableExecute#currentCardOnDeck=" + givedCardCounter +  "#totalDeckCards=" + GlobalDeck.Count);
         }
         #endregion
 

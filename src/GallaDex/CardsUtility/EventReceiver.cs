@@ -147,7 +147,7 @@ namespace GallaDex.CardsUtility
                 EventManager.startListening("GotGiveCardToPlayer", GotGiveCardToPlayer);
 
             if (useGotGiveCardToTable)
-                EventManager.startListening("GotGiveCardTotable", GotGiveCardToTable);
+                EventManager.startListening("GotGiveCardToTable", GotGiveCardToTable);
 
             if(useGotOnInitializeCardsDeck)
                 EventManager.startListening("GotOnInitializeCardsDeck", GotOnInitializeCardsDeck);
