@@ -54,7 +54,7 @@ namespace GallaDex.LoginSystem
                     ButtonOKGotPIN.interactable = true;
                     break;
                 case "ButtonOKGotPIN":
-                    if (inputFieldPIN.text.Contains(savedPIN))
+                    if (inputFieldPIN.text.Trim() == savedPIN)
                     {
                         ButtonOKGotPIN.interactable = false;
                         StartCoroutine(executeSaveNickAfterPINCheck());
@@ -202,6 +202,7 @@ namespace GallaDex.LoginSystem
 
                 yield return StartCoroutine(GetCountryCodeViaIP());
                 yield return new WaitForEndOfFrame();
+                gotResponseFromDBQuery = "";
                 StartCoroutine(insertNewNick(name, PlayerPrefs.GetString("countryCode"), uniqueId, _email, playerFBId, "YES"));
                 yield return new WaitUntil(() => !string.IsNullOrEmpty(gotResponseFromDBQuery));
                 Debug.Log("gotResponseFromDBQuery : " + gotResponseFromDBQuery);
@@ -360,7 +361,7 @@ namespace GallaDex.LoginSystem
 
                 yield return new WaitForSeconds(0.2f);
             }
-            if (www.error != null)
+            if (!www.isDone || www.error != null)
             {
                 Debug.Log(www.error);
                 countryCode = "XX";
