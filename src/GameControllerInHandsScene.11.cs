@@ -83,10 +83,10 @@ public partial class GameControllerInHandsScene : MonoBehaviour
 
                     break;
 
-                // This mode shows fold, the five raise buttons and see/check. The BET button's
-                // active state is not changed here, so it keeps whatever a previous call left.
+                // This mode shows the BET button, fold, the five raise buttons and see/check.
                 case TennesseHandHelper.ButtonsOnNormalBettingMode.see_bet_fold:
 
+                    bettingPanelsData.ButtonPopUpMakeNormalBetBET.gameObject.SetActive(true);
                     bettingPanelsData.ButtonPopUpMakeNormalBetFOLD.gameObject.SetActive(true);
 
                     bettingPanelsData.ButtonPopUpMakeNormalBetRAISE_100.gameObject.SetActive(true);
