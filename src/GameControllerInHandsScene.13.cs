@@ -148,9 +148,9 @@ public partial class GameControllerInHandsScene : MonoBehaviour
                                     switch (onlyTableCards4Debug.Count)
                                     {
                                         case 2:
-                                        case 3:
                                             allCards.AddRange(onlyTableCards4Debug);
                                             break;
+                                        case 3:
                                         case 4:
                                             allCards.Add(onlyTableCards4Debug[0]);
                                             allCards.Add(onlyTableCards4Debug[1]);
@@ -169,16 +169,17 @@ public partial class GameControllerInHandsScene : MonoBehaviour
                         break;
                 }
 
-                // The debug text reads currCardsResult, so it relies on one of the branches above
-                // having rated the hand.
+                // The debug text reads currCardsResult, so it is only written when one of the
+                // branches above rated the hand.
                 if (showBotsCards)
                 {
                     //---for debug
                     Transform bt = playerDataController.allPlayersPlayerDataList[ii].ImageCardsValue.transform.Find("TextDebugCardsValue");
                     Text txtBtDebug = bt.GetComponent<Text>();                    
       
-                    txtBtDebug.text = (currCardsResult.CardsResultType.ToString()
-                    + "\n" + currCardsResult.progressiveSequenceNumber+ "\n"+currCardsResult.sameSuit+ "\n" + playerDataController.allPlayersPlayerDataList[ii].playingStyle);
+                    if (currCardsResult != null)
+                        txtBtDebug.text = (currCardsResult.CardsResultType.ToString()
+                        + "\n" + currCardsResult.progressiveSequenceNumber+ "\n"+currCardsResult.sameSuit+ "\n" + playerDataController.allPlayersPlayerDataList[ii].playingStyle);
                 }
                 else
                 {
