@@ -339,8 +339,8 @@ public partial class GameControllerInHandsScene : MonoBehaviour
                 }
                 else
                 {
-                    // No all-in player survived, so the winners take the whole pot. Only one or
-                    // two winners are handled; any other count leaves the panel as it was shown
+                    // No all-in player survived, so the winners take the whole pot. Only one to
+                    // three winners are handled; any other count leaves the panel as it was shown
                     // last.
                     bountyHunterPrizeData.MainCanvas.SetActive(true);
                     switch (winnerList.Count)
@@ -404,6 +404,25 @@ public partial class GameControllerInHandsScene : MonoBehaviour
                             }
                             StartCoroutine(executeCollectBountyBonusForBots(winnerList, bountyHunterPrizeData.cumulatePrizeValue/2f));
                             bountyHunterPrizeData.TextTitle.text = "CONGRATULATIONS"; 
+                            break;
+                        case 3:
+                            bountyHunterPrizeData.botImage.sprite = playerDataController.allPlayersPlayerDataList[winnerList[0]].ImagePlayerAvatarDefault.sprite;
+                            bountyHunterPrizeData.botImage_1.sprite = playerDataController.allPlayersPlayerDataList[winnerList[1]].ImagePlayerAvatarDefault.sprite;
+                            bountyHunterPrizeData.botImage_2.sprite = playerDataController.allPlayersPlayerDataList[winnerList[2]].ImagePlayerAvatarDefault.sprite;
+                            bountyHunterPrizeData.botImage_1.gameObject.SetActive(true);
+                            bountyHunterPrizeData.botImage_2.gameObject.SetActive(true);
+                            bountyHunterPrizeData.TextBotName.enabled = true;
+                            bountyHunterPrizeData.TextBotName.text = playerDataController.allPlayersPlayerDataList[winnerList[0]]._name + "\n" + playerDataController.allPlayersPlayerDataList[winnerList[1]]._name + "\n" + playerDataController.allPlayersPlayerDataList[winnerList[2]]._name;
+                            bountyHunterPrizeData.TextBotPrize.enabled = true;
+                            bountyHunterPrizeData.TextBotPrize.text = BBChipController.getCashValueFromFloatStatic(bountyHunterPrizeData.cumulatePrizeValue / 3f);
+                            bountyHunterPrizeData.TextTitleMessage.text = "CONGRATULATIONS,YOU win a BOUNTY BONUS";
+                            if (winnerList.Contains(2))
+                            {
+                                bountyHunterPrizeData.botImage.transform.Find("TextHumanName").GetComponent<Text>().text = playerDataController.allPlayersPlayerDataList[2]._name;
+                                CoinsSystemScriptable.static_giveCoinsToPlayer(bountyHunterPrizeData.cumulatePrizeValue / 3f, variousUIComponents.TextPlayerTotalCoins);
+                            }
+                            StartCoroutine(executeCollectBountyBonusForBots(winnerList, bountyHunterPrizeData.cumulatePrizeValue / 3f));
+                            bountyHunterPrizeData.TextTitle.text = "CONGRATULATIONS";
                             break;
                     }
                 }
