@@ -296,6 +296,8 @@ public partial class GameControllerInHandsScene : MonoBehaviour
                 {
                     musicData.musicIsOn = true;
                     GetComponent<AudioSource>().enabled = true;
+                    if (!GetComponent<AudioSource>().isPlaying)
+                        GetComponent<AudioSource>().Play();
                     musicData.buttonMusic.gameObject.GetComponent<Image>().sprite = musicData.imageOn;
                 }
                 break;
