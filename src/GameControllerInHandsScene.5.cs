@@ -209,8 +209,8 @@ public partial class GameControllerInHandsScene : MonoBehaviour {
 						}break;
 						case GallaDex.CardsUtility.BBCommonStaticFunctions.
 						TablePossibilityForFour._1_2_3_4:{
-								tmpDealer = 1;tmpOpeningBlind = 1;
-								tmpSmallBlind = 2;tmpBigBlind = 3;tmpCurrentDealer = 4;
+								tmpDealer = 2;tmpOpeningBlind = 2;
+								tmpSmallBlind = 3;tmpBigBlind = 4;tmpCurrentDealer = 1;
 						}break;
 						}
 					
