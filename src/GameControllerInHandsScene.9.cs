@@ -238,6 +238,7 @@ public partial class GameControllerInHandsScene : MonoBehaviour
                 case "BET":
                     tennesseHandHelper.currentLastBetValue = toBetRaiseValue;
                     yield return StartCoroutine(tennesseHandHelper.executeBet(tennesseHandHelper.currentUnderGun, toBetRaiseValue));
+                    currentRaise = TennesseHandHelper.BigBlindBet;
                     tennesseHandHelper.currentToStayOnTable += currentRaise;
                     setHandActionTextComponent(tennesseHandHelper.currentUnderGun, TennesseHandHelper.PlayersLastAction.BetAsRaise);
                     playerDataController.allPlayersPlayerDataList[tennesseHandHelper.currentUnderGun].TextCoinsLastBetDebug.text = toBetRaiseValue.ToString();
