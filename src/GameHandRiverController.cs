@@ -72,8 +72,7 @@ public class GameHandRiverController : MonoBehaviour
         }
         else
         {
-            // Later passes restart from the first active player rather than after the under-gun
-            // seat.
+            // Later passes continue from the next active player after the under-gun seat.
             tennesseHandHelper.currentUnderGun = tennesseHandHelper.getFirstActivePlayer();
         }
 
