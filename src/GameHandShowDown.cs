@@ -311,6 +311,7 @@ public class GameHandShowDown : MonoBehaviour
 
 		// Records the per-winner share before the loop below can lower winValue.
 		GameControllerInHandsScene.RoundSavedDataContainer.lastCoinsForWinner = winValue;
+		float winShare = winValue;
 
 		// Table indexes of every first-place seat, passed to the bounty-hunter panel at the end.
 		List<int> winnerListForBountyHunterprize = new List<int>();
@@ -320,6 +321,7 @@ public class GameHandShowDown : MonoBehaviour
 			int currPosInRankList = winnerRakList[i].posInRank;
 			if (currPosInRankList == 1)
 			{
+				winValue = winShare;
 				Debug.Log("###################################################### CHECK 1 : " + gameController.playerDataController.allPlayersPlayerDataList[winnerRakList[i].playerTablePos].coinsCurrent + " winValue : " + winValue);
 
 				if(gameController.playerDataController.allPlayersPlayerDataList[winnerRakList[i].playerTablePos].coinsCurrent < 0) {
@@ -343,7 +345,7 @@ public class GameHandShowDown : MonoBehaviour
 				gameController.playerDataController.allPlayersPlayerDataList[winnerRakList[i].playerTablePos].ShowDownPanel.Find("ImageResultPotGet/Image").GetComponent<BlinkImage>().setBlink(true, false);
 
 				// The amount shown is winValue as it stands at this point in the loop, which may
-				// already have been changed for an earlier winner.
+				// have been lowered by this winner's own debt.
 				gameController.playerDataController.allPlayersPlayerDataList[winnerRakList[i].playerTablePos].ShowDownPanel.Find("ImageResultPotGet/Text").GetComponent<Text>().text = BBChipController.getCashValueFromFloatStatic(winValue);
 				gameController.playerDataController.allPlayersPlayerDataList[winnerRakList[i].playerTablePos].ShowDownPanel.Find("ImageResultPoints/ImageRank").GetComponent<Image>().sprite = getCardsResultSprite(winnerRakList[i].cardsResultType);
 				setNoTurnNoRiverBlink(winnerRakList[i].playerTablePos);
