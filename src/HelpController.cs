@@ -311,6 +311,7 @@ public class HelpController : MonoBehaviour
                 case HelpSceneList.ConfigureHand:
                     // The lock state of hand types is refreshed even with help off, because the
                     // locks do not depend on the help setting.
+                    componentsRoot.SetActive(false);
                     setLockUnlockHands();
                     break;
                 case HelpSceneList.ConfigureHandAvatarChoice:
