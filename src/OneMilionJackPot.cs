@@ -474,7 +474,7 @@ public class OneMilionJackPot : MonoBehaviour {
         /*PlayerWebDataManagement*/
         PlayerWebDataManagement.SetFielsValue(medId,"1" );
 
-        string checkId = "";
+        string checkId = medId;
 
         switch (medId)
         {
