@@ -3,6 +3,7 @@ using GallaDex.CardsUtility;
 using System;
 using System.Net;
 using System.Text;
+using System.Globalization;
 
 public class PlayersCompetition : MonoBehaviour 
 {
@@ -98,7 +99,7 @@ public class PlayersCompetition : MonoBehaviour
 
 				client_0.QueryString.Add("name", PlayerPrefs.GetString("PLAYER_NAME"));
                 client_0.QueryString.Add("mail", PlayerPrefs.GetString("PLAYER_MAIL"));
-				client_0.QueryString.Add("value", val.ToString());
+				client_0.QueryString.Add("value", val.ToString(CultureInfo.InvariantCulture));
 
 				client_0.QueryString.Add("action", "updateLossess");
 
@@ -114,7 +115,8 @@ public class PlayersCompetition : MonoBehaviour
 			string val_strWinnings = responseString_0.Trim();
 			Debug.Log("field *****************°°°°°°°°°°° # 4 °°°°°°°°°°°°°° ****************** PlayersCompetition > UpdateLossess responseString : " + responseString_0);
 
-			float floatWinnings = float.Parse(val_strWinnings);
+			float floatWinnings;
+			if (!float.TryParse(val_strWinnings, NumberStyles.Float, CultureInfo.InvariantCulture, out floatWinnings)) return;
 
 			// add
 			floatWinnings = floatWinnings + val;
@@ -124,7 +126,7 @@ public class PlayersCompetition : MonoBehaviour
 			client_0.QueryString.Add("name", PlayerPrefs.GetString("PLAYER_NAME"));
             client_0.QueryString.Add("mail", PlayerPrefs.GetString("PLAYER_MAIL"));
 
-			client_0.QueryString.Add("value", floatWinnings.ToString());
+			client_0.QueryString.Add("value", floatWinnings.ToString(CultureInfo.InvariantCulture));
 			client_0.QueryString.Add("utime", BBCommonStaticFunctions.GetUnixTimeNow().ToString());
 			client_0.QueryString.Add("action", "updateLossess");
 
@@ -224,7 +226,7 @@ public class PlayersCompetition : MonoBehaviour
 
 				client_0.QueryString.Add("name", PlayerPrefs.GetString("PLAYER_NAME"));
                 client_0.QueryString.Add("mail", PlayerPrefs.GetString("PLAYER_MAIL"));
-				client_0.QueryString.Add("value", val.ToString());
+				client_0.QueryString.Add("value", val.ToString(CultureInfo.InvariantCulture));
 
 				client_0.QueryString.Add("action", "updateWinnings");
 
@@ -240,7 +242,8 @@ public class PlayersCompetition : MonoBehaviour
 			string val_strWinnings = responseString_0.Trim();
 			Debug.Log("field *****************°°°°°°°°°°° # 4 °°°°°°°°°°°°°° ****************** PlayersCompetition > UpdateTotWinnings responseString : " + responseString_0);
 
-			float floatWinnings = float.Parse(val_strWinnings);
+			float floatWinnings;
+			if (!float.TryParse(val_strWinnings, NumberStyles.Float, CultureInfo.InvariantCulture, out floatWinnings)) return;
 
 			// add
 			floatWinnings = floatWinnings + val;
@@ -250,7 +253,7 @@ public class PlayersCompetition : MonoBehaviour
 			client_0.QueryString.Add("name", PlayerPrefs.GetString("PLAYER_NAME"));
             client_0.QueryString.Add("mail", PlayerPrefs.GetString("PLAYER_MAIL"));
 
-			client_0.QueryString.Add("value", floatWinnings.ToString());
+			client_0.QueryString.Add("value", floatWinnings.ToString(CultureInfo.InvariantCulture));
 			client_0.QueryString.Add("utime", BBCommonStaticFunctions.GetUnixTimeNow().ToString());
 			client_0.QueryString.Add("action", "updateWinnings");
 
