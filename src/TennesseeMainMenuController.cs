@@ -96,7 +96,10 @@ public class TennesseeMainMenuController : MonoBehaviour
     {
 
         bool found = false;
-        soundController.playTap();
+        if (soundController != null)
+        {
+            soundController.playTap();
+        }
 
         Debug.Log("gotButtonClick : " + _go.name
             );
@@ -613,7 +616,7 @@ public class TennesseeMainMenuController : MonoBehaviour
         }
 
         // soundController is assigned only here, after the possible network wait; a button click
-        // that reaches gotButtonClick before this line throws NullReferenceException at playTap.
+        // that reaches gotButtonClick before this line plays no tap sound.
         soundController = FindObjectOfType(typeof(BBSoundController)) as BBSoundController;
 
         this.ButtonForcePlayAgainDailyChallenge.SetActive(false);
@@ -625,8 +628,13 @@ public class TennesseeMainMenuController : MonoBehaviour
         // table loads.
         TennesseHandHelper.totWinningType = LeaderBoardsController.TotWinningType._10_000;
 
+        bool hasSpeedPrefs = PlayerPrefs.HasKey("SliderBotsThinking") && PlayerPrefs.HasKey("SecsBetweenSelection");
         setStaticSettings();
         loadSettings();
+        if (!hasSpeedPrefs)
+        {
+            setStaticSettings();
+        }
 
         this.TextPlayerTotalCoins.text = BBChipController.getCashValueFromFloatStatic(
             this.coinsSystemScriptable.getPlayerCoins()
@@ -879,7 +887,7 @@ public class TennesseeMainMenuController : MonoBehaviour
         // The speeds written here do not match the ones saveSettings writes for the same toggle
         // (slow 1.5 here vs 2 there, medium 0.7 vs 1.5, fast 0.68 vs 0.7). Because Start calls
         // setStaticSettings before loadSettings, values written here reach RoundSavedDataContainer
-        // only on the next Start or on saveSettings.
+        // only on the next Start or on saveSettings, unless no speed prefs were stored beforehand.
         if (PlayerPrefs.HasKey("HAND_SPEED"))
         {
             switch (PlayerPrefs.GetInt("HAND_SPEED"))
