@@ -824,9 +824,10 @@ public partial class GameControllerInHandsScene : MonoBehaviour {
 						oMilJokerC.updateStars (variousUIComponents.TextPlayerTotalCoins);
 					}
 				}
-			}else{
+			}else if (!isDailyChallenge || RoundSavedDataContainer.currentRound <= RoundSavedDataContainer.maxDailyChallengeHands){
 				// More seats are still in play, so only the play-again button is offered for the
-				// next hand.
+				// next hand. After the last daily-challenge hand the panel keeps the challenge's end
+				// as the showdown left it.
 				variousUIComponents.ButtonPopUpGameOverLobby.SetActive(false);
 				variousUIComponents.ButtonPopUpGameOverAgain.SetActive(true);
 				variousUIComponents.ButtonPopUpGameOverGetMedals.SetActive(false);

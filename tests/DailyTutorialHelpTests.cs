@@ -63,7 +63,8 @@ public class DailyTutorialHelpTests
         // Two rounds: the round-end button leads to round 2; the last round names the winner.
         string played = start + s.PlayUntil(o => o.Contains("Challenge Ends, The Winner : "), 200,
             HandMoves.Concat(new[] { "click ButtonPopUpGameOverAgain", "texts" }).ToArray());
-        NoErrors(played);
+        NoErrors(played + s.Run("wait 3"));
+        Assert.Null(GameObject.Find("ButtonPopUpGameOverAgain")); // the last round offers no next one
         Assert.Equal(DeckCards(1, Today).Take(10), DealtCards(played, 1, 10));
         Assert.Equal(DeckCards(2, Today).Take(10), DealtCards(played, 2, 10));
         Assert.Contains("gotLeaderBoardMessage >>> messageType : DailyChallengeWinning", played);
