@@ -9,7 +9,7 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// J9 daily challenge, J10 tutorial, J11 help: each job typed through the start, from the lobby.
+/// Daily challenge, tutorial and help: each job typed through the start, from the lobby.
 /// </summary>
 public class DailyTutorialHelpTests
 {
@@ -42,13 +42,13 @@ public class DailyTutorialHelpTests
 
     static int Today => BBCommonStaticFunctions.getCurrentDayWeekValue(DateTime.Today.DayOfWeek.ToString(), true);
 
-    // ---- J9 daily challenge ---------------------------------------------------------------------
+    // ---- daily challenge ------------------------------------------------------------------------
 
     [Fact]
     public void DailyChallengePlaysTodaysDecksForTheChosenRoundsThenOnlyTomorrow()
     {
         Session s = NewRun();
-        // A player who has won before: offline, the first win's unlock post throws (reported).
+        // A player who has won before: offline, the first win's unlock post throws.
         PlayerPrefs.SetInt("CAN_PLAY_COWBOY", 1);
         PlayerPrefs.SetInt("WIN_COUNTER", 20);
         string start = s.Run("wait 1", "set SliderDailyChallengeHandsLenght 2", "set DropdownDailyBotsType 1",
@@ -102,7 +102,7 @@ public class DailyTutorialHelpTests
         Assert.NotEqual(DeckCards(1, 1), DeckCards(2, 1)); // each round deals its own order
     }
 
-    // ---- J10 tutorial ---------------------------------------------------------------------------
+    // ---- tutorial -------------------------------------------------------------------------------
 
     [Fact]
     public void TutorialHandWaitsAtEachPhaseForTheTutorialsButtonsAndLeavesCoinsAlone()
@@ -134,7 +134,7 @@ public class DailyTutorialHelpTests
         Assert.Equal(coins, CoinsSystemScriptable.static_getPlayerCoins());
     }
 
-    // ---- J11 help -------------------------------------------------------------------------------
+    // ---- help -----------------------------------------------------------------------------------
 
     [Fact]
     public void HelpButtonFlipsHelpAndBubblesToggleInLobbyAndChoice()

@@ -7,7 +7,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>J4-J8 and J20: a free hand from the lobby's buy-in to the showdown, through the start and the typed commands.</summary>
+/// <summary>A free hand from the lobby's buy-in to the showdown, through the start and the typed commands.</summary>
 public class HandJobsTests
 {
     static Session NewSession(int seed) => new Session(seed: seed).LoggedIn();
@@ -58,7 +58,7 @@ public class HandJobsTests
     }
 
     [Fact]
-    public void J4_BuyInGoesThroughLoadingToChoiceOrShowsNotEnoughCoins()
+    public void BuyInGoesThroughLoadingToChoiceOrShowsNotEnoughCoins()
     {
         Session s = NewSession(7);
         PlayerPrefs.SetFloat("PLAYER_COINS", 20000);
@@ -77,7 +77,7 @@ public class HandJobsTests
     }
 
     [Fact]
-    public void J5_TogglesChooseAvatarDifficultyAndHandTypeAndTheHandSeatsFourBots()
+    public void TogglesChooseAvatarDifficultyAndHandTypeAndTheHandSeatsFourBots()
     {
         Session s = NewSession(7);
         PlayerPrefs.SetInt("CAN_PLAY_OUTLOW", 1);
@@ -102,7 +102,7 @@ public class HandJobsTests
     }
 
     [Fact]
-    public void J6J7J8_HandWithBetsAndDiscardShowsWinnerSavesCoinsPlaysAgainAndReturnsToLobby()
+    public void HandWithBetsAndDiscardShowsWinnerSavesCoinsPlaysAgainAndReturnsToLobby()
     {
         Session s = NewSession(5);
         string o = ToHand(s);
@@ -135,7 +135,7 @@ public class HandJobsTests
     }
 
     [Fact]
-    public void J20_CrazyHandsPlaysTheHumansBetsAndSpeedUpChangesTheTimings()
+    public void CrazyHandsPlaysTheHumansBetsAndSpeedUpChangesTheTimings()
     {
         Session s = NewSession(10);
         string o = ToHand(s, "|", "click ToggleCrazyHands") + s.Run("click ButtonPopUpStartGameHandOK");

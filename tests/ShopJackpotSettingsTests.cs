@@ -4,7 +4,7 @@ using GallaDex.CardsUtility;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Coin shop, jackpot and medals, bounty hunter, settings and the other lobby actions (issue 7).</summary>
+/// <summary>Coin shop, jackpot and medals, bounty hunter, settings and the other lobby actions.</summary>
 public class ShopJackpotSettingsTests
 {
     static readonly string[] StartFreeHandWithCrazyHands =
@@ -19,7 +19,6 @@ public class ShopJackpotSettingsTests
 
     static string[] Join(params IEnumerable<string>[] parts) => parts.SelectMany(p => p).ToArray();
 
-    // J13
     [Fact]
     public void CoinShopAnswersUnpaidAndOnlyAConfirmedPurchaseCredits()
     {
@@ -44,7 +43,6 @@ public class ShopJackpotSettingsTests
         Assert.DoesNotContain("Exception:", s.Output);
     }
 
-    // J14, lobby
     [Fact]
     public void JackpotScreenIsLitFromTheFilesAndResetClearsThem()
     {
@@ -67,7 +65,7 @@ public class ShopJackpotSettingsTests
         Assert.DoesNotContain("Exception:", s.Output);
     }
 
-    // J14, hand: the lobby's medal toggle adds the missing medal at the hand's end; the full set
+    // In a hand, the lobby's medal toggle adds the missing medal at the hand's end; the full set
     // offers the prize. The star and medal reports go to the server (synchronous calls that throw
     // offline), so this runs against the server stand-in.
     [Fact]
@@ -92,7 +90,6 @@ public class ShopJackpotSettingsTests
         Assert.DoesNotContain("Exception:", s.Output);
     }
 
-    // J15
     [Fact]
     public void KnockedOutBotPaysItsBountyToTheHandsWinner()
     {
@@ -114,7 +111,7 @@ public class ShopJackpotSettingsTests
         Assert.DoesNotContain("Exception:", s.Output);
     }
 
-    // J14: a tournament won to its end records the hand type's gold medal (needs the server: medals are reported to it)
+    // A tournament won to its end records the hand type's gold medal (needs the server: medals are reported to it)
     [Fact]
     public void TournamentWonToItsEndRecordsItsGoldMedal()
     {
@@ -132,7 +129,6 @@ public class ShopJackpotSettingsTests
         Assert.DoesNotContain("Exception:", s.Output);
     }
 
-    // J18
     [Fact]
     public void SettingsAndDealerChoiceAreSavedOnClose()
     {
@@ -159,7 +155,6 @@ public class ShopJackpotSettingsTests
         Assert.DoesNotContain("Exception:", s.Output);
     }
 
-    // J19
     [Fact]
     public void InviteTournamentsNewsAndLogOut()
     {
@@ -175,7 +170,7 @@ public class ShopJackpotSettingsTests
         string more = s.Run("click ButtonBackOnTournamentAdvice", "click ButtonNewAndPizes", "click ButtonNewVersionSkip");
         Assert.Null(GameObject.Find("CanvasTournamentAdvice"));
         Assert.Contains("OpenURL: https://www.cardgames.example/tennessee-hold-em", more);
-        // Nothing shows the new-version panel (GAPS §5: no version check), so its buttons are out of reach.
+        // Nothing shows the new-version panel (the code has no version check), so its buttons are out of reach.
         Assert.Contains("no active Selectable named ButtonNewVersionSkip", more);
 
         BBCommonStaticFunctions.saveStringList(new List<string> { "123_gold" }, OneMilionJackPot.fileContainer);

@@ -3,7 +3,7 @@ using GallaDex.LoginSystem;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Background sync (J16) and the Facebook sign-in call, against the server stand-in.</summary>
+/// <summary>Background sync and the Facebook sign-in call, against the server stand-in.</summary>
 public class SyncTests
 {
     [Fact]

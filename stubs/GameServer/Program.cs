@@ -1,5 +1,5 @@
 // A plain stand-in for the game's web server, not the real server.
-// It listens on 127.0.0.1 only, answers every endpoint the game calls (../shared/GAPS.md §4) in the
+// It listens on 127.0.0.1 only, answers every endpoint the game calls in the
 // text format the game parses, and keeps what the game posts in memory so that reads return what
 // was written. It prints one line per request, each mail it is asked to send and each log line.
 //
