@@ -36,41 +36,41 @@ public partial class BotsSettings : MonoBehaviour
         }
         // Entries are separated by '/', so a rule's own text can never contain that character; a
         // '/' inside a value would split the rule in two.
-        string[] array = data.Split(new char[]
+        string[] rowInfo = data.Split(new char[]
         {
             '/'
         });
-        // num counts only the segments accepted as rules, so the index in a debug line refers to
+        // count tallies only the segments accepted as rules, so the index in a debug line refers to
         // the rule's position among valid entries, not to the raw split position.
-        int num = 0;
-        foreach (string text in array)
+        int count = 0;
+        foreach (string rowPair in rowInfo)
         {
             // An entry is treated as a rule only when it has at least 10 characters and contains
             // no ">>>>". This skips blank or short fragments between separators and any marker
             // segments. Every other segment is parsed and must supply all the keys read below.
-            if (text.Length >= 10 && !text.Contains(">>>>"))
+            if (rowPair.Length >= 10 && !rowPair.Contains(">>>>"))
             {
-                num++;
+                count++;
                 if (this.debugData)
                 {
                     // Outputs from the debug log carry the label "loadPairData" even though this
                     // routine loads flush data, so filter on that text when tracing flush rules.
                     Debug.Log(string.Concat(new object[]
                     {
-                        num,
+                        count,
                         ")**** loadPairData **** > : ",
-                        text
+                        rowPair
                     }));
                 }
-                cardsToCheck_str = this.getBotAIValue(text, "CARDS_TO_CHECK");
-                botType_str = this.getBotAIValue(text, "BOT_TYPE");
-                blockValue_str = this.getBotAIValue(text, "BLOCK_VALUE");
-                predefinedChoice_str = this.getBotAIValue(text, "PREDEFINED_CHOICE");
-                fixedRaisePercentage_str = this.getBotAIValue(text, "FIXED_RAISE_PERCENTAGE");
-                raiseFactor_str = this.getBotAIValue(text, "RAISE_FACTOR");
-                foldPercentage_str = this.getBotAIValue(text, "FOLD_PERCENTAGE");
-                betResponse_str = this.getBotAIValue(text, "BET_RESPONSE");
-                raiseSeeFactor_str = this.getBotAIValue(text, "RAISE_SEE_FACTOR");
+                cardsToCheck_str = this.getBotAIValue(rowPair, "CARDS_TO_CHECK");
+                botType_str = this.getBotAIValue(rowPair, "BOT_TYPE");
+                blockValue_str = this.getBotAIValue(rowPair, "BLOCK_VALUE");
+                predefinedChoice_str = this.getBotAIValue(rowPair, "PREDEFINED_CHOICE");
+                fixedRaisePercentage_str = this.getBotAIValue(rowPair, "FIXED_RAISE_PERCENTAGE");
+                raiseFactor_str = this.getBotAIValue(rowPair, "RAISE_FACTOR");
+                foldPercentage_str = this.getBotAIValue(rowPair, "FOLD_PERCENTAGE");
+                betResponse_str = this.getBotAIValue(rowPair, "BET_RESPONSE");
+                raiseSeeFactor_str = this.getBotAIValue(rowPair, "RAISE_SEE_FACTOR");
                 // Any BET_RESPONSE other than SEE, RAISE or FOLD, including an empty one, falls
                 // back to Bet, so a misspelled response quietly makes that bot see.
                 LocalBotsAIHelper.BetResponseValues betResponseValues = LocalBotsAIHelper.BetResponseValues.Bet;
@@ -129,15 +129,15 @@ public partial class BotsSettings : MonoBehaviour
                 // of 3 is stored at index 2. A value of 0, a value larger than the array length,
                 // or text that is not a whole number throws here and stops the remaining entries
                 // from loading.
-                int num2 = int.Parse(cardsToCheck_str);
-                // The one-based count is kept in num3 before num2 is decremented, because each
-                // rule records the count as written in the file, while only the array index is
-                // shifted down by one.
-                int num3 = num2;
-                num2--;
+                int cardsToCheck = int.Parse(cardsToCheck_str);
+                // The one-based count is kept in cardsToSet before cardsToCheck is decremented,
+                // because each rule records the count as written in the file, while only the array
+                // index is shifted down by one.
+                int cardsToSet = cardsToCheck;
+                cardsToCheck--;
                 // The count is set on the outer entry for every rule that names it, so any of that
                 // count's rules is enough to mark it.
-                this.flushCheckTypeHighCardBasedOncards[num2].cardsToCheckNumber = int.Parse(cardsToCheck_str);
+                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].cardsToCheckNumber = int.Parse(cardsToCheck_str);
                 if (this.debugData)
                 {
                     Debug.Log(string.Concat(new object[]
@@ -148,7 +148,7 @@ public partial class BotsSettings : MonoBehaviour
                         ")(",
                         blockValue_str,
                         ")########################## loadPairData cardsToSet : ",
-                        num2,
+                        cardsToCheck,
                         " BET_RESPONSE : ",
                         betResponse_str,
                         " RAISE_FACTOR : ",
@@ -168,46 +168,46 @@ public partial class BotsSettings : MonoBehaviour
                                 // ten assignments for Low, Medium and High. A field added to a
                                 // rule has to be set in all nine places, or some slots keep stale
                                 // values.
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_BLUFFER_Low.botStyle = LocalBotsAIHelper.PLAYINGSTYLE.BLUFFER;
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_BLUFFER_Low.cardsResultType = cardsResultType;
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_BLUFFER_Low.cardsToCheckNumber = num3;
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_BLUFFER_Low.botStyle = LocalBotsAIHelper.PLAYINGSTYLE.BLUFFER;
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_BLUFFER_Low.cardsResultType = cardsResultType;
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_BLUFFER_Low.cardsToCheckNumber = cardsToSet;
                                 // foldPercentage and raiseSeePercentageFactor are parsed as whole
                                 // numbers. Text that does not parse throws, so every rule must
                                 // supply both, even one whose response is FOLD or SEE.
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_BLUFFER_Low.foldPercentage = int.Parse(foldPercentage_str);
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_BLUFFER_Low.foldPercentage = int.Parse(foldPercentage_str);
                                 // BoolParser decides how the FIXED_RAISE_PERCENTAGE and
                                 // PREDEFINED_CHOICE text becomes true or false. Its behaviour on
                                 // empty text is defined there.
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_BLUFFER_Low.isFixedRaisePercentage = BoolParser.GetValue(fixedRaisePercentage_str);
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_BLUFFER_Low.isPredefinedChoice = BoolParser.GetValue(predefinedChoice_str);
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_BLUFFER_Low.raiseFactor = betResponseRaisePercentage;
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_BLUFFER_Low.response = betResponseValues;
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_BLUFFER_Low.highCardGroupValue = highCardGroupValue;
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_BLUFFER_Low.raiseSeePercentageFactor = int.Parse(raiseSeeFactor_str);
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_BLUFFER_Low.isFixedRaisePercentage = BoolParser.GetValue(fixedRaisePercentage_str);
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_BLUFFER_Low.isPredefinedChoice = BoolParser.GetValue(predefinedChoice_str);
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_BLUFFER_Low.raiseFactor = betResponseRaisePercentage;
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_BLUFFER_Low.response = betResponseValues;
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_BLUFFER_Low.highCardGroupValue = highCardGroupValue;
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_BLUFFER_Low.raiseSeePercentageFactor = int.Parse(raiseSeeFactor_str);
                                 break;
                             case "Medium":
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_BLUFFER_Medium.botStyle = LocalBotsAIHelper.PLAYINGSTYLE.BLUFFER;
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_BLUFFER_Medium.cardsResultType = cardsResultType;
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_BLUFFER_Medium.cardsToCheckNumber = num3;
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_BLUFFER_Medium.foldPercentage = int.Parse(foldPercentage_str);
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_BLUFFER_Medium.isFixedRaisePercentage = BoolParser.GetValue(fixedRaisePercentage_str);
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_BLUFFER_Medium.isPredefinedChoice = BoolParser.GetValue(predefinedChoice_str);
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_BLUFFER_Medium.raiseFactor = betResponseRaisePercentage;
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_BLUFFER_Medium.response = betResponseValues;
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_BLUFFER_Medium.highCardGroupValue = highCardGroupValue;
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_BLUFFER_Medium.raiseSeePercentageFactor = int.Parse(raiseSeeFactor_str);
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_BLUFFER_Medium.botStyle = LocalBotsAIHelper.PLAYINGSTYLE.BLUFFER;
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_BLUFFER_Medium.cardsResultType = cardsResultType;
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_BLUFFER_Medium.cardsToCheckNumber = cardsToSet;
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_BLUFFER_Medium.foldPercentage = int.Parse(foldPercentage_str);
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_BLUFFER_Medium.isFixedRaisePercentage = BoolParser.GetValue(fixedRaisePercentage_str);
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_BLUFFER_Medium.isPredefinedChoice = BoolParser.GetValue(predefinedChoice_str);
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_BLUFFER_Medium.raiseFactor = betResponseRaisePercentage;
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_BLUFFER_Medium.response = betResponseValues;
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_BLUFFER_Medium.highCardGroupValue = highCardGroupValue;
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_BLUFFER_Medium.raiseSeePercentageFactor = int.Parse(raiseSeeFactor_str);
                                 break;
                             case "High":
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_BLUFFER_High.botStyle = LocalBotsAIHelper.PLAYINGSTYLE.BLUFFER;
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_BLUFFER_High.cardsResultType = cardsResultType;
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_BLUFFER_High.cardsToCheckNumber = num3;
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_BLUFFER_High.foldPercentage = int.Parse(foldPercentage_str);
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_BLUFFER_High.isFixedRaisePercentage = BoolParser.GetValue(fixedRaisePercentage_str);
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_BLUFFER_High.isPredefinedChoice = BoolParser.GetValue(predefinedChoice_str);
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_BLUFFER_High.raiseFactor = betResponseRaisePercentage;
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_BLUFFER_High.response = betResponseValues;
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_BLUFFER_High.highCardGroupValue = highCardGroupValue;
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_BLUFFER_High.raiseSeePercentageFactor = int.Parse(raiseSeeFactor_str);
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_BLUFFER_High.botStyle = LocalBotsAIHelper.PLAYINGSTYLE.BLUFFER;
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_BLUFFER_High.cardsResultType = cardsResultType;
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_BLUFFER_High.cardsToCheckNumber = cardsToSet;
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_BLUFFER_High.foldPercentage = int.Parse(foldPercentage_str);
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_BLUFFER_High.isFixedRaisePercentage = BoolParser.GetValue(fixedRaisePercentage_str);
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_BLUFFER_High.isPredefinedChoice = BoolParser.GetValue(predefinedChoice_str);
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_BLUFFER_High.raiseFactor = betResponseRaisePercentage;
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_BLUFFER_High.response = betResponseValues;
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_BLUFFER_High.highCardGroupValue = highCardGroupValue;
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_BLUFFER_High.raiseSeePercentageFactor = int.Parse(raiseSeeFactor_str);
                                 break;
                         }
                         break;
@@ -215,40 +215,40 @@ public partial class BotsSettings : MonoBehaviour
                         switch (blockValue_str)
                         {
                             case "Low":
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_TIGHT_Low.botStyle = LocalBotsAIHelper.PLAYINGSTYLE.TIGHT;
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_TIGHT_Low.cardsResultType = cardsResultType;
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_TIGHT_Low.cardsToCheckNumber = num3;
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_TIGHT_Low.foldPercentage = int.Parse(foldPercentage_str);
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_TIGHT_Low.isFixedRaisePercentage = BoolParser.GetValue(fixedRaisePercentage_str);
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_TIGHT_Low.isPredefinedChoice = BoolParser.GetValue(predefinedChoice_str);
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_TIGHT_Low.raiseFactor = betResponseRaisePercentage;
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_TIGHT_Low.response = betResponseValues;
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_TIGHT_Low.highCardGroupValue = highCardGroupValue;
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_TIGHT_Low.raiseSeePercentageFactor = int.Parse(raiseSeeFactor_str);
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_TIGHT_Low.botStyle = LocalBotsAIHelper.PLAYINGSTYLE.TIGHT;
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_TIGHT_Low.cardsResultType = cardsResultType;
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_TIGHT_Low.cardsToCheckNumber = cardsToSet;
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_TIGHT_Low.foldPercentage = int.Parse(foldPercentage_str);
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_TIGHT_Low.isFixedRaisePercentage = BoolParser.GetValue(fixedRaisePercentage_str);
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_TIGHT_Low.isPredefinedChoice = BoolParser.GetValue(predefinedChoice_str);
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_TIGHT_Low.raiseFactor = betResponseRaisePercentage;
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_TIGHT_Low.response = betResponseValues;
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_TIGHT_Low.highCardGroupValue = highCardGroupValue;
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_TIGHT_Low.raiseSeePercentageFactor = int.Parse(raiseSeeFactor_str);
                                 break;
                             case "Medium":
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_TIGHT_Medium.botStyle = LocalBotsAIHelper.PLAYINGSTYLE.TIGHT;
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_TIGHT_Medium.cardsResultType = cardsResultType;
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_TIGHT_Medium.cardsToCheckNumber = num3;
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_TIGHT_Medium.foldPercentage = int.Parse(foldPercentage_str);
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_TIGHT_Medium.isFixedRaisePercentage = BoolParser.GetValue(fixedRaisePercentage_str);
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_TIGHT_Medium.isPredefinedChoice = BoolParser.GetValue(predefinedChoice_str);
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_TIGHT_Medium.raiseFactor = betResponseRaisePercentage;
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_TIGHT_Medium.response = betResponseValues;
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_TIGHT_Medium.highCardGroupValue = highCardGroupValue;
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_TIGHT_Medium.raiseSeePercentageFactor = int.Parse(raiseSeeFactor_str);
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_TIGHT_Medium.botStyle = LocalBotsAIHelper.PLAYINGSTYLE.TIGHT;
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_TIGHT_Medium.cardsResultType = cardsResultType;
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_TIGHT_Medium.cardsToCheckNumber = cardsToSet;
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_TIGHT_Medium.foldPercentage = int.Parse(foldPercentage_str);
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_TIGHT_Medium.isFixedRaisePercentage = BoolParser.GetValue(fixedRaisePercentage_str);
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_TIGHT_Medium.isPredefinedChoice = BoolParser.GetValue(predefinedChoice_str);
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_TIGHT_Medium.raiseFactor = betResponseRaisePercentage;
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_TIGHT_Medium.response = betResponseValues;
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_TIGHT_Medium.highCardGroupValue = highCardGroupValue;
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_TIGHT_Medium.raiseSeePercentageFactor = int.Parse(raiseSeeFactor_str);
                                 break;
                             case "High":
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_TIGHT_High.botStyle = LocalBotsAIHelper.PLAYINGSTYLE.TIGHT;
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_TIGHT_High.cardsResultType = cardsResultType;
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_TIGHT_High.cardsToCheckNumber = num3;
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_TIGHT_High.foldPercentage = int.Parse(foldPercentage_str);
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_TIGHT_High.isFixedRaisePercentage = BoolParser.GetValue(fixedRaisePercentage_str);
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_TIGHT_High.isPredefinedChoice = BoolParser.GetValue(predefinedChoice_str);
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_TIGHT_High.raiseFactor = betResponseRaisePercentage;
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_TIGHT_High.response = betResponseValues;
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_TIGHT_High.highCardGroupValue = highCardGroupValue;
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_TIGHT_High.raiseSeePercentageFactor = int.Parse(raiseSeeFactor_str);
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_TIGHT_High.botStyle = LocalBotsAIHelper.PLAYINGSTYLE.TIGHT;
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_TIGHT_High.cardsResultType = cardsResultType;
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_TIGHT_High.cardsToCheckNumber = cardsToSet;
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_TIGHT_High.foldPercentage = int.Parse(foldPercentage_str);
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_TIGHT_High.isFixedRaisePercentage = BoolParser.GetValue(fixedRaisePercentage_str);
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_TIGHT_High.isPredefinedChoice = BoolParser.GetValue(predefinedChoice_str);
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_TIGHT_High.raiseFactor = betResponseRaisePercentage;
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_TIGHT_High.response = betResponseValues;
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_TIGHT_High.highCardGroupValue = highCardGroupValue;
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_TIGHT_High.raiseSeePercentageFactor = int.Parse(raiseSeeFactor_str);
                                 break;
                         }
                         break;
@@ -256,40 +256,40 @@ public partial class BotsSettings : MonoBehaviour
                         switch (blockValue_str)
                         {
                             case "Low":
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_AGRESSIVE_Low.botStyle = LocalBotsAIHelper.PLAYINGSTYLE.AGRESSIVE;
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_AGRESSIVE_Low.cardsResultType = cardsResultType;
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_AGRESSIVE_Low.cardsToCheckNumber = num3;
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_AGRESSIVE_Low.foldPercentage = int.Parse(foldPercentage_str);
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_AGRESSIVE_Low.isFixedRaisePercentage = BoolParser.GetValue(fixedRaisePercentage_str);
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_AGRESSIVE_Low.isPredefinedChoice = BoolParser.GetValue(predefinedChoice_str);
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_AGRESSIVE_Low.raiseFactor = betResponseRaisePercentage;
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_AGRESSIVE_Low.response = betResponseValues;
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_AGRESSIVE_Low.highCardGroupValue = highCardGroupValue;
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_AGRESSIVE_Low.raiseSeePercentageFactor = int.Parse(raiseSeeFactor_str);
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_AGRESSIVE_Low.botStyle = LocalBotsAIHelper.PLAYINGSTYLE.AGRESSIVE;
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_AGRESSIVE_Low.cardsResultType = cardsResultType;
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_AGRESSIVE_Low.cardsToCheckNumber = cardsToSet;
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_AGRESSIVE_Low.foldPercentage = int.Parse(foldPercentage_str);
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_AGRESSIVE_Low.isFixedRaisePercentage = BoolParser.GetValue(fixedRaisePercentage_str);
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_AGRESSIVE_Low.isPredefinedChoice = BoolParser.GetValue(predefinedChoice_str);
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_AGRESSIVE_Low.raiseFactor = betResponseRaisePercentage;
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_AGRESSIVE_Low.response = betResponseValues;
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_AGRESSIVE_Low.highCardGroupValue = highCardGroupValue;
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_AGRESSIVE_Low.raiseSeePercentageFactor = int.Parse(raiseSeeFactor_str);
                                 break;
                             case "Medium":
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_AGRESSIVE_Medium.botStyle = LocalBotsAIHelper.PLAYINGSTYLE.AGRESSIVE;
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_AGRESSIVE_Medium.cardsResultType = cardsResultType;
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_AGRESSIVE_Medium.cardsToCheckNumber = num3;
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_AGRESSIVE_Medium.foldPercentage = int.Parse(foldPercentage_str);
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_AGRESSIVE_Medium.isFixedRaisePercentage = BoolParser.GetValue(fixedRaisePercentage_str);
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_AGRESSIVE_Medium.isPredefinedChoice = BoolParser.GetValue(predefinedChoice_str);
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_AGRESSIVE_Medium.raiseFactor = betResponseRaisePercentage;
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_AGRESSIVE_Medium.response = betResponseValues;
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_AGRESSIVE_Medium.highCardGroupValue = highCardGroupValue;
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_AGRESSIVE_Medium.raiseSeePercentageFactor = int.Parse(raiseSeeFactor_str);
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_AGRESSIVE_Medium.botStyle = LocalBotsAIHelper.PLAYINGSTYLE.AGRESSIVE;
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_AGRESSIVE_Medium.cardsResultType = cardsResultType;
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_AGRESSIVE_Medium.cardsToCheckNumber = cardsToSet;
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_AGRESSIVE_Medium.foldPercentage = int.Parse(foldPercentage_str);
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_AGRESSIVE_Medium.isFixedRaisePercentage = BoolParser.GetValue(fixedRaisePercentage_str);
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_AGRESSIVE_Medium.isPredefinedChoice = BoolParser.GetValue(predefinedChoice_str);
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_AGRESSIVE_Medium.raiseFactor = betResponseRaisePercentage;
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_AGRESSIVE_Medium.response = betResponseValues;
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_AGRESSIVE_Medium.highCardGroupValue = highCardGroupValue;
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_AGRESSIVE_Medium.raiseSeePercentageFactor = int.Parse(raiseSeeFactor_str);
                                 break;
                             case "High":
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_AGRESSIVE_High.botStyle = LocalBotsAIHelper.PLAYINGSTYLE.AGRESSIVE;
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_AGRESSIVE_High.cardsResultType = cardsResultType;
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_AGRESSIVE_High.cardsToCheckNumber = num3;
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_AGRESSIVE_High.foldPercentage = int.Parse(foldPercentage_str);
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_AGRESSIVE_High.isFixedRaisePercentage = BoolParser.GetValue(fixedRaisePercentage_str);
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_AGRESSIVE_High.isPredefinedChoice = BoolParser.GetValue(predefinedChoice_str);
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_AGRESSIVE_High.raiseFactor = betResponseRaisePercentage;
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_AGRESSIVE_High.response = betResponseValues;
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_AGRESSIVE_High.highCardGroupValue = highCardGroupValue;
-                                this.flushCheckTypeHighCardBasedOncards[num2].highCardCheckTypeHighCard.CheckType_HighCard_AGRESSIVE_High.raiseSeePercentageFactor = int.Parse(raiseSeeFactor_str);
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_AGRESSIVE_High.botStyle = LocalBotsAIHelper.PLAYINGSTYLE.AGRESSIVE;
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_AGRESSIVE_High.cardsResultType = cardsResultType;
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_AGRESSIVE_High.cardsToCheckNumber = cardsToSet;
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_AGRESSIVE_High.foldPercentage = int.Parse(foldPercentage_str);
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_AGRESSIVE_High.isFixedRaisePercentage = BoolParser.GetValue(fixedRaisePercentage_str);
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_AGRESSIVE_High.isPredefinedChoice = BoolParser.GetValue(predefinedChoice_str);
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_AGRESSIVE_High.raiseFactor = betResponseRaisePercentage;
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_AGRESSIVE_High.response = betResponseValues;
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_AGRESSIVE_High.highCardGroupValue = highCardGroupValue;
+                                this.flushCheckTypeHighCardBasedOncards[cardsToCheck].highCardCheckTypeHighCard.CheckType_HighCard_AGRESSIVE_High.raiseSeePercentageFactor = int.Parse(raiseSeeFactor_str);
                                 break;
                         }
                         break;

@@ -19,12 +19,12 @@ public partial class BotsSettings : MonoBehaviour
 			int raisePercentage = newTopBotsSettings.newBotsTypesValuesCards.BotsSettingsBetDataDetail.RaisePercentage;
 			int seePercentage = newTopBotsSettings.newBotsTypesValuesCards.BotsSettingsBetDataDetail.SeePercentage;
 			LocalBotsAIHelper.BetResponseRaisePercentage betResponseRaisePercentage = LocalBotsAIHelper.BetResponseRaisePercentage._0;
-			// Range with int bounds excludes the maximum, so num is 0 to 3 and always hits one of
-			// the four cases below.
-			int num = UnityEngine.Random.Range(0, 4);
+			// Range with int bounds excludes the maximum, so raiseSizeRoll is 0 to 3 and always hits
+			// one of the four cases below.
+			int raiseSizeRoll = UnityEngine.Random.Range(0, 4);
 			if (HandType == BotGameHandType.FreeHand)
 			{
-				switch (num)
+				switch (raiseSizeRoll)
 				{
 				case 0:
 					betResponseRaisePercentage = LocalBotsAIHelper.BetResponseRaisePercentage._20;
@@ -106,16 +106,16 @@ public partial class BotsSettings : MonoBehaviour
 			{
 				if (HandType == BotGameHandType.FreeHand)
 				{
-					int num2 = UnityEngine.Random.Range(0, 100);
+					int roll = UnityEngine.Random.Range(0, 100);
 					// The roll is tested against running totals of the fold and raise values.
 					// With fold 30, raise 50 and see 20, rolls 0-29 fold, 30-79 raise and 80-99
 					// see.
-					if (num2 < foldPercentage)
+					if (roll < foldPercentage)
 					{
 						newBotsResponse.responseType = NewBotsResponse.ResponseType.FOLD;
 						newBotsResponse.betResponseRaisePercentage = LocalBotsAIHelper.BetResponseRaisePercentage._0;
 					}
-					else if (num2 < foldPercentage + raisePercentage)
+					else if (roll < foldPercentage + raisePercentage)
 					{
 						newBotsResponse.responseType = NewBotsResponse.ResponseType.RAISE;
 						newBotsResponse.betResponseRaisePercentage = betResponseRaisePercentage;
@@ -130,13 +130,13 @@ public partial class BotsSettings : MonoBehaviour
 				{
 					// Ties resolve in the order fold, raise, see. With fold 40, raise 40 and see
 					// 20 the bot folds.
-					int num3 = Mathf.Max(foldPercentage, raisePercentage, seePercentage);
-					if (num3 == foldPercentage)
+					int largestShare = Mathf.Max(foldPercentage, raisePercentage, seePercentage);
+					if (largestShare == foldPercentage)
 					{
 						newBotsResponse.responseType = NewBotsResponse.ResponseType.FOLD;
 						newBotsResponse.betResponseRaisePercentage = LocalBotsAIHelper.BetResponseRaisePercentage._0;
 					}
-					else if (num3 == raisePercentage)
+					else if (largestShare == raisePercentage)
 					{
 						newBotsResponse.responseType = NewBotsResponse.ResponseType.RAISE;
 						newBotsResponse.betResponseRaisePercentage = LocalBotsAIHelper.BetResponseRaisePercentage._60;
@@ -153,8 +153,8 @@ public partial class BotsSettings : MonoBehaviour
 			// raise 30, rolls 0-29 lead to the raise path (30%) and rolls 30-99 see.
 			if (foldPercentage == 0)
 			{
-				int num4 = UnityEngine.Random.Range(0, 100);
-				if (num4 < raisePercentage)
+				int roll = UnityEngine.Random.Range(0, 100);
+				if (roll < raisePercentage)
 				{
 					newBotsResponse.responseType = NewBotsResponse.ResponseType.RAISE;
 					if (HandType == BotGameHandType.FreeHand)
@@ -183,10 +183,10 @@ public partial class BotsSettings : MonoBehaviour
 			// 0, so the bot never raises here.
 			if (raisePercentage == 0)
 			{
-				int num5 = UnityEngine.Random.Range(0, 100);
+				int roll = UnityEngine.Random.Range(0, 100);
 				// A fold needs a roll below the fold value. With fold 70, rolls 0-69 fold (70%)
 				// and the rest see.
-				if (num5 < foldPercentage)
+				if (roll < foldPercentage)
 				{
 					newBotsResponse.responseType = NewBotsResponse.ResponseType.FOLD;
 					newBotsResponse.betResponseRaisePercentage = LocalBotsAIHelper.BetResponseRaisePercentage._0;
@@ -200,9 +200,9 @@ public partial class BotsSettings : MonoBehaviour
 			// and raise.
 			if (seePercentage == 0)
 			{
-				int num6 = UnityEngine.Random.Range(0, 100);
+				int roll = UnityEngine.Random.Range(0, 100);
 				// As above, the bot folds only when the roll is below the fold value.
-				if (num6 < foldPercentage)
+				if (roll < foldPercentage)
 				{
 					newBotsResponse.responseType = NewBotsResponse.ResponseType.FOLD;
 					newBotsResponse.betResponseRaisePercentage = LocalBotsAIHelper.BetResponseRaisePercentage._0;
@@ -238,34 +238,34 @@ public partial class BotsSettings : MonoBehaviour
 	/// </summary>
 	private string[] getLinesValue(string allDataList, BotType _botType, HighCardGroupValue _resGroupType, CardsCheckingController.CardsResultType _resValue)
 	{
-		string[] array = new string[3];
-		string str = "";
-		string str2 = "";
-		string str3 = "";
+		string[] values = new string[3];
+		string botTypeKey = "";
+		string groupKey = "";
+		string handKey = "";
 		switch (_botType)
 		{
 		case BotType.BLUFFER:
-			str = "BLUFFER";
+			botTypeKey = "BLUFFER";
 			break;
 		case BotType.TIGHT:
-			str = "TIGHT";
+			botTypeKey = "TIGHT";
 			break;
 		case BotType.AGRESSIVE:
 			// The table spells this AGGRESSIVE, unlike the enum name. Changing this text breaks
 			// the lookup.
-			str = "AGGRESSIVE";
+			botTypeKey = "AGGRESSIVE";
 			break;
 		}
 		switch (_resGroupType)
 		{
 		case HighCardGroupValue.Low:
-			str2 = "LOW";
+			groupKey = "LOW";
 			break;
 		case HighCardGroupValue.Medium:
-			str2 = "MEDIUM";
+			groupKey = "MEDIUM";
 			break;
 		case HighCardGroupValue.High:
-			str2 = "HIGH";
+			groupKey = "HIGH";
 			break;
 		}
 		switch (_resValue)
@@ -273,84 +273,79 @@ public partial class BotsSettings : MonoBehaviour
 		case CardsCheckingController.CardsResultType.HighCard:
 			// These spellings, including Tris, Poker and StraigtFlush, must match the keys in the
 			// table exactly.
-			str3 = "High Cards";
+			handKey = "High Cards";
 			break;
 		case CardsCheckingController.CardsResultType.Pair:
-			str3 = "Pair";
+			handKey = "Pair";
 			break;
 		case CardsCheckingController.CardsResultType.TwoPair:
-			str3 = "TwoPair";
+			handKey = "TwoPair";
 			break;
 		case CardsCheckingController.CardsResultType.ThreeOfAKind:
-			str3 = "Tris";
+			handKey = "Tris";
 			break;
 		case CardsCheckingController.CardsResultType.Straight:
-			str3 = "Straight";
+			handKey = "Straight";
 			break;
 		case CardsCheckingController.CardsResultType.Flush:
-			str3 = "Flush";
+			handKey = "Flush";
 			break;
 		case CardsCheckingController.CardsResultType.FullHouse:
-			str3 = "FullHouse";
+			handKey = "FullHouse";
 			break;
 		case CardsCheckingController.CardsResultType.FourOfKind:
-			str3 = "Poker";
+			handKey = "Poker";
 			break;
 		case CardsCheckingController.CardsResultType.StraightFlush:
-			str3 = "StraigtFlush";
+			handKey = "StraigtFlush";
 			break;
 		case CardsCheckingController.CardsResultType.RoyalFlush:
-			str3 = "RoyalFlush";
+			handKey = "RoyalFlush";
 			break;
 		}
-		string text = allDataList;
-		string text2 = str;
-		string text3 = str2;
-		string text4 = str3;
-		string text5 = "";
-		string text6 = "";
-		string text7 = "";
+		string foldLine = "";
+		string seeLine = "";
+		string raiseLine = "";
 		// Keys take the form TYPE_Hand_GROUP_ACTION=, for example TIGHT_Pair_LOW_FOLD=. An
 		// unmapped enum value leaves its part empty, as in __ in the key.
-		string text8 = text2 + "_" + text4 + "_" + text3 + "_FOLD=";
-		string text9 = text2 + "_" + text4 + "_" + text3 + "_SEE=";
-		string text10 = text2 + "_" + text4 + "_" + text3 + "_RAISE=";
+		string foldKey = botTypeKey + "_" + handKey + "_" + groupKey + "_FOLD=";
+		string seeKey = botTypeKey + "_" + handKey + "_" + groupKey + "_SEE=";
+		string raiseKey = botTypeKey + "_" + handKey + "_" + groupKey + "_RAISE=";
 		// Lines are split on '\n' only. A '\r' left by CRLF text is removed later by Trim.
-		string[] array2 = text.Split('\n');
-		foreach (string text11 in array2)
+		foreach (string line in allDataList.Split('\n'))
 		{
-			if (!string.IsNullOrEmpty(text11))
+			if (!string.IsNullOrEmpty(line))
 			{
 				// Contains is a substring test, so a key matches anywhere in a line. When several
 				// lines match, the last one wins.
-				if (text11.Contains(text8))
+				if (line.Contains(foldKey))
 				{
-					text5 = text11;
+					foldLine = line;
 				}
-				if (text11.Contains(text9))
+				if (line.Contains(seeKey))
 				{
-					text6 = text11;
+					seeLine = line;
 				}
-				if (text11.Contains(text10))
+				if (line.Contains(raiseKey))
 				{
-					text7 = text11;
+					raiseLine = line;
 				}
 			}
 		}
-		if (!string.IsNullOrEmpty(text5))
+		if (!string.IsNullOrEmpty(foldLine))
 		{
 			// Only the text between the first and second '=' is kept. A line with nothing after
 			// '=' yields an empty string.
-			array[0] = text5.Trim().Split('=')[1];
+			values[0] = foldLine.Trim().Split('=')[1];
 		}
-		if (!string.IsNullOrEmpty(text7))
+		if (!string.IsNullOrEmpty(raiseLine))
 		{
-			array[1] = text7.Trim().Split('=')[1];
+			values[1] = raiseLine.Trim().Split('=')[1];
 		}
-		if (!string.IsNullOrEmpty(text6))
+		if (!string.IsNullOrEmpty(seeLine))
 		{
-			array[2] = text6.Trim().Split('=')[1];
+			values[2] = seeLine.Trim().Split('=')[1];
 		}
-		return array;
+		return values;
 	}
 }
