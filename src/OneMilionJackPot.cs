@@ -838,14 +838,14 @@ public class OneMilionJackPot : MonoBehaviour {
 	//getStarsNumber
 	public int getStarsNumber()
 	{
-		int num = 0;
+		int starsNumber = 0;
 
 		if (BBCommonStaticFunctions.fileExists (fileContainerStars)) {
 			List<string> tempMedals = BBCommonStaticFunctions.getStringList (fileContainerStars, true);
 
-			num = tempMedals.Count;
+			starsNumber = tempMedals.Count;
 		}
 
-		return num;
+		return starsNumber;
 	}
 }

@@ -243,8 +243,7 @@ namespace GallaDex.CardsUtility
         public void gotPlayergenericButtonPressed(GameObject _go)
         {
             string name = _go.name;
-            bool flag = name == "ButtonSitOut_0" || name == "ButtonSitOut_1" || name == "ButtonSitOut_2" || name == "ButtonSitOut_3" || name == "ButtonSitOut_4" || name == "ButtonSitOut_5";
-            if (flag)
+            if (name == "ButtonSitOut_0" || name == "ButtonSitOut_1" || name == "ButtonSitOut_2" || name == "ButtonSitOut_3" || name == "ButtonSitOut_4" || name == "ButtonSitOut_5")
             {
                 string playerIdxString = _go.name.Split(new char[]
                 {
@@ -702,8 +701,8 @@ namespace GallaDex.CardsUtility
                 retType = BBCardsSystemHelper.ReturnOnGetNextPlayer.CriticalSystemNotSet;
                 return result;
             }
-            List<BBCardsSystemHelper.PlayerOnTableData> list = this.playerOnTableDataList.FindAll((BBCardsSystemHelper.PlayerOnTableData item) => item.isEnabledPosition && item.playerStateOnTable == BBCardsSystemHelper.PlayerStateOnTable.IsPlaying && item.playerStateOnGameHand != BBCardsSystemHelper.PlayerStateOnGameHand.AlreadyTurnDone && item.playerStateOnGameHand != BBCardsSystemHelper.PlayerStateOnGameHand.IsOutOfGameHand);
-            foreach (BBCardsSystemHelper.PlayerOnTableData current in list)
+            List<BBCardsSystemHelper.PlayerOnTableData> candidates = this.playerOnTableDataList.FindAll((BBCardsSystemHelper.PlayerOnTableData item) => item.isEnabledPosition && item.playerStateOnTable == BBCardsSystemHelper.PlayerStateOnTable.IsPlaying && item.playerStateOnGameHand != BBCardsSystemHelper.PlayerStateOnGameHand.AlreadyTurnDone && item.playerStateOnGameHand != BBCardsSystemHelper.PlayerStateOnGameHand.IsOutOfGameHand);
+            foreach (BBCardsSystemHelper.PlayerOnTableData current in candidates)
             {
                 UnityEngine.Debug.Log(string.Concat(new object[]
                 {
@@ -716,18 +715,18 @@ namespace GallaDex.CardsUtility
                 }));
             }
             pDataCurrent = this.playerOnTableDataList.Find((BBCardsSystemHelper.PlayerOnTableData item) => item.isEnabledPosition && item.playerStateOnTable == BBCardsSystemHelper.PlayerStateOnTable.IsPlaying && item.playerIdx == currentPlayer);
-            if (list == null)
+            if (candidates == null)
             {
                 retType = BBCardsSystemHelper.ReturnOnGetNextPlayer.CriticalSystemNotSet;
                 return result;
             }
             // An empty candidate list means everyone has acted or left this hand.
-            if (list.Count < 1)
+            if (candidates.Count < 1)
             {
                 retType = BBCardsSystemHelper.ReturnOnGetNextPlayer.ZeroPlayersResultOnTable;
                 return result;
             }
-            BBCardsSystemHelper.PlayerOnTableData playerOnTableData = this.tryToGetNextPlayer(list, currentPlayer);
+            BBCardsSystemHelper.PlayerOnTableData playerOnTableData = this.tryToGetNextPlayer(candidates, currentPlayer);
             if (playerOnTableData != null)
             {
                 result = playerOnTableData.playerIdx;
@@ -766,19 +765,19 @@ namespace GallaDex.CardsUtility
             {
                 return;
             }
-            List<BBCardsSystemHelper.PlayerOnTableData> list = this.playerOnTableDataList.FindAll((BBCardsSystemHelper.PlayerOnTableData item) => item.isEnabledPosition && item.playerStateOnTable == BBCardsSystemHelper.PlayerStateOnTable.IsPlaying);
-            if (list == null)
+            List<BBCardsSystemHelper.PlayerOnTableData> inGamePlayers = this.playerOnTableDataList.FindAll((BBCardsSystemHelper.PlayerOnTableData item) => item.isEnabledPosition && item.playerStateOnTable == BBCardsSystemHelper.PlayerStateOnTable.IsPlaying);
+            if (inGamePlayers == null)
             {
                 return;
             }
-            if (list.Count < 1)
+            if (inGamePlayers.Count < 1)
             {
                 return;
             }
             UnityEngine.Debug.Log(string.Concat(new object[]
             {
                 "activateNextPlayer --------> inGamePlayers : ",
-                list.Count,
+                inGamePlayers.Count,
                 " currentActivePlayer : ",
                 this.currentActivePlayer,
                 " currentCountDown : ",
@@ -797,21 +796,21 @@ namespace GallaDex.CardsUtility
             }
             // The finishing player is looked up before the state changes, so the "finished" event
             // below still names them.
-            BBCardsSystemHelper.PlayerOnTableData playerOnTableData = list.Find((BBCardsSystemHelper.PlayerOnTableData item) => item.playerIdx == this.currentActivePlayer);
-            if (playerOnTableData != null && !playerOnTableData.gotResponceActionFromPlayer)
+            BBCardsSystemHelper.PlayerOnTableData finishingPlayer = inGamePlayers.Find((BBCardsSystemHelper.PlayerOnTableData item) => item.playerIdx == this.currentActivePlayer);
+            if (finishingPlayer != null && !finishingPlayer.gotResponceActionFromPlayer)
             {
-                this.setPlayerOutOfGame(playerOnTableData);
+                this.setPlayerOutOfGame(finishingPlayer);
             }
             // The timer restarts before the next seat is chosen, so a new turn gets the full
             // mainChangeStateEverySeconds (20 by default).
             this.currentCountDown = this.mainChangeStateEverySeconds;
             this.TextCountDown.text = this.currentCountDown.ToString();
-            int num = this.getFirstGoodPlayer();
+            int nextPlayer = this.getFirstGoodPlayer();
             UnityEngine.Debug.Log(string.Concat(new object[]
             {
-                num,
+                nextPlayer,
                 ") < firstGoodPlayer activateNextPlayer --------> inGamePlayers : ",
-                list.Count,
+                inGamePlayers.Count,
                 " currentActivePlayer : ",
                 this.currentActivePlayer,
                 " currentCountDown : ",
@@ -819,24 +818,24 @@ namespace GallaDex.CardsUtility
             }));
             // Both -1 (no one left) and -100 (dealer's turn) skip activation. getFirstGoodPlayer
             // has already cancelled the tick in the no-player case.
-            if (num != -1 && num != -100)
+            if (nextPlayer != -1 && nextPlayer != -100)
             {
-                if (playerOnTableData != null && EventManager.instance != null)
+                if (finishingPlayer != null && EventManager.instance != null)
                 {
                     EventManager.triggerEvent("GotLastPlayerOntableFinishedHand", string.Concat(new string[]
                     {
                         "lastPlayerIdx=",
-                        playerOnTableData.playerIdx.ToString(),
+                        finishingPlayer.playerIdx.ToString(),
                         "#lastPlayerName=",
-                        playerOnTableData.playerName,
+                        finishingPlayer.playerName,
                         "#GameObjectFrom=",
                         base.gameObject.name,
                         "#Script=BBCardsSystemHelper#Function=activateNextPlayer"
                     }));
                 }
-                this.activatePlayerLocal(num);
+                this.activatePlayerLocal(nextPlayer);
             }
-            if (num == -100)
+            if (nextPlayer == -100)
             {
                 base.CancelInvoke("activateNextPlayer");
                 base.StartCoroutine(this.activateDealerJob());
@@ -852,19 +851,19 @@ namespace GallaDex.CardsUtility
         /// </summary>
         public int getFirstGoodPlayer()
         {
-            List<BBCardsSystemHelper.PlayerOnTableData> list = this.playerOnTableDataList.FindAll((BBCardsSystemHelper.PlayerOnTableData item) => item.isEnabledPosition && (item.playerStateOnTable == BBCardsSystemHelper.PlayerStateOnTable.IsPlaying || item.playerStateOnTable == BBCardsSystemHelper.PlayerStateOnTable.Isobserving) && item.playerStateOnGameHand != BBCardsSystemHelper.PlayerStateOnGameHand.IsOutOfGameHand);
+            List<BBCardsSystemHelper.PlayerOnTableData> inGamePlayers = this.playerOnTableDataList.FindAll((BBCardsSystemHelper.PlayerOnTableData item) => item.isEnabledPosition && (item.playerStateOnTable == BBCardsSystemHelper.PlayerStateOnTable.IsPlaying || item.playerStateOnTable == BBCardsSystemHelper.PlayerStateOnTable.Isobserving) && item.playerStateOnGameHand != BBCardsSystemHelper.PlayerStateOnGameHand.IsOutOfGameHand);
             UnityEngine.Debug.Log(string.Concat(new object[]
             {
                 "getFirstGoodPlayer --------------- *0* -------------------> inGamePlayers : ",
-                list.Count,
+                inGamePlayers.Count,
                 " currentActivePlayer : ",
                 this.currentActivePlayer
             }));
-            if (list == null)
+            if (inGamePlayers == null)
             {
                 return -1;
             }
-            if (list.Count < 1)
+            if (inGamePlayers.Count < 1)
             {
                 if (EventManager.instance != null)
                 {
@@ -875,12 +874,12 @@ namespace GallaDex.CardsUtility
             }
             // With exactly one player left, the event fires on every call, but the turn still
             // proceeds.
-            if (list.Count == 1 && EventManager.instance != null)
+            if (inGamePlayers.Count == 1 && EventManager.instance != null)
             {
                 EventManager.triggerEvent("GotJustOnePlayerInGameOnTable", string.Concat(new string[]
                 {
                     "playerIdx=",
-                    list[0].playerIdx.ToString(),
+                    inGamePlayers[0].playerIdx.ToString(),
                     "#GameObjectFrom=",
                     base.gameObject.name,
                     "#Script=BBCardsSystemHelper#Function=getFirstGoodPlayer"
@@ -890,12 +889,12 @@ namespace GallaDex.CardsUtility
             int result = 0;
             if (this.currentActivePlayer == -1)
             {
-                for (int i = 0; i < list.Count; i++)
+                for (int i = 0; i < inGamePlayers.Count; i++)
                 {
-                    if (list[i].isEnabledPosition && list[i].playerStateOnGameHand == BBCardsSystemHelper.PlayerStateOnGameHand.IsWaitingForTurn)
+                    if (inGamePlayers[i].isEnabledPosition && inGamePlayers[i].playerStateOnGameHand == BBCardsSystemHelper.PlayerStateOnGameHand.IsWaitingForTurn)
                     {
-                        result = list[i].playerIdx;
-                        this.currentActivePlayer = list[i].playerIdx;
+                        result = inGamePlayers[i].playerIdx;
+                        this.currentActivePlayer = inGamePlayers[i].playerIdx;
                         Debug.Log("getFirstGoodPlayer --------------- *-1* -------------------> : " + i);
                         if (EventManager.instance != null)
                         {
@@ -904,7 +903,7 @@ namespace GallaDex.CardsUtility
                                 "playerIdx=",
                                 this.currentActivePlayer.ToString(),
                                 "#playerName=",
-                                list[i].playerName,
+                                inGamePlayers[i].playerName,
                                 "#GameObjectFrom=",
                                 base.gameObject.name,
                                 "#Script=BBCardsSystemHelper#Function=getFirstGoodPlayer"
@@ -918,9 +917,9 @@ namespace GallaDex.CardsUtility
             {
                 // The wrap check uses a wider list that includes out-of-hand seats, so the round
                 // only counts as finished once the last enabled seat has been passed.
-                List<BBCardsSystemHelper.PlayerOnTableData> list2 = this.playerOnTableDataList.FindAll((BBCardsSystemHelper.PlayerOnTableData item) => item.isEnabledPosition && (item.playerStateOnTable == BBCardsSystemHelper.PlayerStateOnTable.IsPlaying || item.playerStateOnTable == BBCardsSystemHelper.PlayerStateOnTable.Isobserving));
-                int currentPos = list2.FindIndex((BBCardsSystemHelper.PlayerOnTableData item) => item.playerIdx == this.currentActivePlayer);
-                if (currentPos == list2.Count - 1)
+                List<BBCardsSystemHelper.PlayerOnTableData> enabledPlayers = this.playerOnTableDataList.FindAll((BBCardsSystemHelper.PlayerOnTableData item) => item.isEnabledPosition && (item.playerStateOnTable == BBCardsSystemHelper.PlayerStateOnTable.IsPlaying || item.playerStateOnTable == BBCardsSystemHelper.PlayerStateOnTable.Isobserving));
+                int currentPos = enabledPlayers.FindIndex((BBCardsSystemHelper.PlayerOnTableData item) => item.playerIdx == this.currentActivePlayer);
+                if (currentPos == enabledPlayers.Count - 1)
                 {
                     switch (this.gameHandDealerBehavior)
                     {
@@ -942,21 +941,21 @@ namespace GallaDex.CardsUtility
                 }
                 else
                 {
-                    for (int j = currentPos + 1; j < list2.Count; j++)
+                    for (int j = currentPos + 1; j < enabledPlayers.Count; j++)
                     {
-                        if (list2[j].isEnabledPosition)
+                        if (enabledPlayers[j].isEnabledPosition)
                         {
-                            if (list2[j].playerStateOnGameHand == BBCardsSystemHelper.PlayerStateOnGameHand.IsWaitingForTurn)
+                            if (enabledPlayers[j].playerStateOnGameHand == BBCardsSystemHelper.PlayerStateOnGameHand.IsWaitingForTurn)
                             {
-                                result = list2[j].playerIdx;
-                                this.currentActivePlayer = list2[j].playerIdx;
+                                result = enabledPlayers[j].playerIdx;
+                                this.currentActivePlayer = enabledPlayers[j].playerIdx;
                                 Debug.Log(string.Concat(new object[]
                                 {
                                     this.currentActivePlayer,
                                     ") getFirstGoodPlayer ----------------* 2 * ------------------> : ",
                                     j,
                                     " : ",
-                                    list2[j].playerStateOnGameHand
+                                    enabledPlayers[j].playerStateOnGameHand
                                 }));
                                 break;
                             }
@@ -980,17 +979,17 @@ namespace GallaDex.CardsUtility
                 return;
             }
             this.setAllPlayersUIStateNotInTurn();
-            BBCardsSystemHelper.PlayerOnTableData playerOnTableData = this.playerOnTableDataList.Find((BBCardsSystemHelper.PlayerOnTableData item) => item.playerIdx == playerIdx);
-            if (playerOnTableData != null)
+            BBCardsSystemHelper.PlayerOnTableData activePlayer = this.playerOnTableDataList.Find((BBCardsSystemHelper.PlayerOnTableData item) => item.playerIdx == playerIdx);
+            if (activePlayer != null)
             {
-                playerOnTableData.ImageActivePlayer.color = Color.green;
-                Transform transform = this.CurrentPlayerActionsButtonsRoot.transform.Find("TextActivePlayerMessage");
-                if (transform != null)
+                activePlayer.ImageActivePlayer.color = Color.green;
+                Transform messageTransform = this.CurrentPlayerActionsButtonsRoot.transform.Find("TextActivePlayerMessage");
+                if (messageTransform != null)
                 {
-                    Text component = transform.GetComponent<Text>();
-                    if (component != null)
+                    Text messageText = messageTransform.GetComponent<Text>();
+                    if (messageText != null)
                     {
-                        component.text = "Player : " + playerIdx.ToString() + " , " + playerOnTableData.playerName + ", Has To Talk...";
+                        messageText.text = "Player : " + playerIdx.ToString() + " , " + activePlayer.playerName + ", Has To Talk...";
                     }
                 }
             }
