@@ -106,19 +106,19 @@ public class CardsPointsCalculationFinal : MonoBehaviour
             case 4:
                 // checkList holds one entry per matching card, in descending order, so each pair
                 // rank sits at an even index. With 9,9,5,5, indexes 0 and 2 give ranks 9 and 5.
-                tmpCardsList.AddRange(cardsCheckingController.getCardsListFromSameRank(cards, (float)checkList[0]));
-                tmpCardsList.AddRange(cardsCheckingController.getCardsListFromSameRank(cards, (float)checkList[2]));
+                tmpCardsList.AddRange(cardsCheckingController.getCardsListFromSameRank(cards, checkList[0]));
+                tmpCardsList.AddRange(cardsCheckingController.getCardsListFromSameRank(cards, checkList[2]));
                 break;
             case 6:
-                tmpCardsList.AddRange(cardsCheckingController.getCardsListFromSameRank(cards, (float)checkList[0]));
-                tmpCardsList.AddRange(cardsCheckingController.getCardsListFromSameRank(cards, (float)checkList[2]));
-                tmpCardsList.AddRange(cardsCheckingController.getCardsListFromSameRank(cards, (float)checkList[4]));
+                tmpCardsList.AddRange(cardsCheckingController.getCardsListFromSameRank(cards, checkList[0]));
+                tmpCardsList.AddRange(cardsCheckingController.getCardsListFromSameRank(cards, checkList[2]));
+                tmpCardsList.AddRange(cardsCheckingController.getCardsListFromSameRank(cards, checkList[4]));
                 break;
             case 8:
-                tmpCardsList.AddRange(cardsCheckingController.getCardsListFromSameRank(cards, (float)checkList[0]));
-                tmpCardsList.AddRange(cardsCheckingController.getCardsListFromSameRank(cards, (float)checkList[2]));
-                tmpCardsList.AddRange(cardsCheckingController.getCardsListFromSameRank(cards, (float)checkList[4]));
-                tmpCardsList.AddRange(cardsCheckingController.getCardsListFromSameRank(cards, (float)checkList[6]));
+                tmpCardsList.AddRange(cardsCheckingController.getCardsListFromSameRank(cards, checkList[0]));
+                tmpCardsList.AddRange(cardsCheckingController.getCardsListFromSameRank(cards, checkList[2]));
+                tmpCardsList.AddRange(cardsCheckingController.getCardsListFromSameRank(cards, checkList[4]));
+                tmpCardsList.AddRange(cardsCheckingController.getCardsListFromSameRank(cards, checkList[6]));
                 break;
         }
 
@@ -203,7 +203,7 @@ public class CardsPointsCalculationFinal : MonoBehaviour
             }
         }
 
-        List<BBcard> tmpCardsList = cardsCheckingController.getCardsListFromSameRank(cards, (float)checkList[0]);
+        List<BBcard> tmpCardsList = cardsCheckingController.getCardsListFromSameRank(cards, checkList[0]);
 
         if (logtris)
             foreach (BBcard i in tmpCardsList)
@@ -498,12 +498,12 @@ public class CardsPointsCalculationFinal : MonoBehaviour
                     // It is checked first so that aces beat every other pair.
                     if (checkPairOrdered[checkPairOrdered.Count-1] == 1)
                     {
-                            backList.AddRange(cardsCheckingController.getCardsListFromSameRank(cards, (float)checkPairOrdered[checkPairOrdered.Count - 1]));
+                            backList.AddRange(cardsCheckingController.getCardsListFromSameRank(cards, checkPairOrdered[checkPairOrdered.Count - 1]));
                             pairHighCard = checkPairOrdered[checkPairOrdered.Count - 1];
                     }
                     else
                     {
-                            backList.AddRange(cardsCheckingController.getCardsListFromSameRank(cards, (float)checkPairOrdered[0]));
+                            backList.AddRange(cardsCheckingController.getCardsListFromSameRank(cards, checkPairOrdered[0]));
                             pairHighCard = checkPairOrdered[0];
                     }
 
@@ -534,7 +534,7 @@ public class CardsPointsCalculationFinal : MonoBehaviour
                 // are used. For example, with A,A,A,K,K,K the hand is A,A,A,K,K,K minus one king.
                 if (checkTrisOrdered[checkTrisOrdered.Count-1] == 1)
                     {
-                        backList.AddRange(cardsCheckingController.getCardsListFromSameRank(cards, (float)checkTrisOrdered[checkTrisOrdered.Count-1]));
+                        backList.AddRange(cardsCheckingController.getCardsListFromSameRank(cards, checkTrisOrdered[checkTrisOrdered.Count-1]));
                         trisHighCard = 1;
 
 
@@ -551,7 +551,7 @@ public class CardsPointsCalculationFinal : MonoBehaviour
 
                         // Only the first two of those cards are wanted, because
                         // getCardsListFromSameRank returns every card of that rank.
-                        backList.AddRange(cardsCheckingController.getCardsListFromSameRank(cards, (float)checkPairFinal[0]).Take(2));
+                        backList.AddRange(cardsCheckingController.getCardsListFromSameRank(cards, checkPairFinal[0]).Take(2));
                         pairHighCard = checkPairFinal[0];
                     }
                 else 
@@ -559,7 +559,7 @@ public class CardsPointsCalculationFinal : MonoBehaviour
 
                         // With no aces, the higher trips is kept and the pair is looked for among
                         // the remaining cards.
-                        backList.AddRange(cardsCheckingController.getCardsListFromSameRank(cards, (float)checkTrisOrdered[0]));
+                        backList.AddRange(cardsCheckingController.getCardsListFromSameRank(cards, checkTrisOrdered[0]));
                         trisHighCard = checkTrisOrdered[0];
 
                         List<int> tmpInt2 = new List<int>();
@@ -607,7 +607,7 @@ public class CardsPointsCalculationFinal : MonoBehaviour
                         }
                         else
                         {
-                            backList.AddRange(cardsCheckingController.getCardsListFromSameRank(cards, (float)checkPairFinal[0]).Take(2));
+                            backList.AddRange(cardsCheckingController.getCardsListFromSameRank(cards, checkPairFinal[0]).Take(2));
                             pairHighCard = checkPairFinal[0];
                         }
                     }
@@ -635,7 +635,7 @@ public class CardsPointsCalculationFinal : MonoBehaviour
                         backList.AddRange(cardsCheckingController.getCardsListFromSameRank(cards, 1));
                         // checkTrisOrderedNine[0] is the highest non-ace trips in this branch,
                         // because the ace sorts last as rank 1.
-                        backList.AddRange(cardsCheckingController.getCardsListFromSameRank(cards, (float)checkTrisOrderedNine[0]));
+                        backList.AddRange(cardsCheckingController.getCardsListFromSameRank(cards, checkTrisOrderedNine[0]));
                         backList.RemoveAt(5);
 
                         trisHighCard = 1;
@@ -643,8 +643,8 @@ public class CardsPointsCalculationFinal : MonoBehaviour
                     }
                     else
                     {
-                        backList.AddRange(cardsCheckingController.getCardsListFromSameRank(cards, (float)checkTrisOrderedNine[0]));
-                        backList.AddRange(cardsCheckingController.getCardsListFromSameRank(cards, (float)checkTrisOrderedNine[3]));
+                        backList.AddRange(cardsCheckingController.getCardsListFromSameRank(cards, checkTrisOrderedNine[0]));
+                        backList.AddRange(cardsCheckingController.getCardsListFromSameRank(cards, checkTrisOrderedNine[3]));
                         backList.RemoveAt(5);
 
                         trisHighCard = checkTrisOrderedNine[0];

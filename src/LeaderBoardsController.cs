@@ -193,7 +193,7 @@ public class LeaderBoardsController : MonoBehaviour {
                     int tmpPlayedHands = getHandPlayed();
                     int tmpWonHands = getWonHands();
 
-                    float tmpHandsPercentange = ((float)tmpWonHands / (float)tmpPlayedHands) * 100f;
+                    float tmpHandsPercentange = ((float)tmpWonHands / tmpPlayedHands) * 100f;
                     Debug.Log("++++++++++++++++++++++++++++++++++++++++ 1 +++++++++++++++++++++++++++++++++++++++++ gotHandEndsUpdateRankingHub percentage : " + tmpHandsPercentange);
                     bool retBestWonPercentage = setBestWonPercentage(tmpHandsPercentange);
                     if (retBestWonPercentage)
@@ -1802,7 +1802,7 @@ IEnumerator ie_popolateLeaderboard(LeaderBoardMessage _type, TotWinningType totW
     {
         float YnewPosition = scrollTransform.anchorMin.y - obj.anchoredPosition.y;
 		Debug.Log ("obj.anchoredPosition.y 4 : " + obj.anchoredPosition.y);
-		YnewPosition += ((float)obj.transform.GetSiblingIndex()/(float)scrollRect.content.transform.childCount);
+		YnewPosition += ((float)obj.transform.GetSiblingIndex()/scrollRect.content.transform.childCount);
 		Debug.Log ("obj.anchoredPosition.y 4A : " + YnewPosition + " : " + ((float)obj.transform.GetSiblingIndex()));
 		Debug.Log ("obj.anchoredPosition.y 5 : " + YnewPosition);
 
@@ -1958,7 +1958,7 @@ IEnumerator ie_popolateLeaderboard(LeaderBoardMessage _type, TotWinningType totW
     public static float getPlayedWonPercentage()
     {
 		int tmpTotHands = getHandPlayed();
-		float tmpPerc = ((float)getWonHands()/(float)tmpTotHands) * (float)100;
+		float tmpPerc = ((float)getWonHands()/tmpTotHands) * 100f;
 		return tmpPerc;
 	}
 
