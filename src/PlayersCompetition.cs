@@ -50,7 +50,6 @@ public class PlayersCompetition : MonoBehaviour
 
 
 		// PHASE 0 - get the competition data 
-		string phpScriptsPrefixURL = "https://cardgame-server.example/scripts/playersCompetition.php";
 		WebClient client_0 = new WebClient();
 		client_0.QueryString.Add("name", PlayerPrefs.GetString("PLAYER_NAME"));
         client_0.QueryString.Add("mail", PlayerPrefs.GetString("PLAYER_MAIL"));
@@ -177,7 +176,6 @@ public class PlayersCompetition : MonoBehaviour
 
 
 		// PHASE 0 - get the competition data 
-		string phpScriptsPrefixURL = "https://cardgame-server.example/scripts/playersCompetition.php";
 		WebClient client_0 = new WebClient();
 		client_0.QueryString.Add("name", PlayerPrefs.GetString("PLAYER_NAME"));
         client_0.QueryString.Add("mail", PlayerPrefs.GetString("PLAYER_MAIL"));

@@ -412,13 +412,13 @@ public class TennesseeMainMenuController : MonoBehaviour
                     // jackpot files, then reloads this scene so that Start runs again with empty
                     // prefs.
                     PlayerPrefs.DeleteAll();
-                    if (BBCommonStaticFunctions.fileExists("ckjp"))
+                    if (BBCommonStaticFunctions.fileExists(OneMilionJackPot.fileContainer))
                     {
-                        BBCommonStaticFunctions.fileDelete("ckjp");
+                        BBCommonStaticFunctions.fileDelete(OneMilionJackPot.fileContainer);
                     }
-                    if (BBCommonStaticFunctions.fileExists("ckjp_star"))
+                    if (BBCommonStaticFunctions.fileExists(OneMilionJackPot.fileContainerStars))
                     {
-                        BBCommonStaticFunctions.fileDelete("ckjp_star");
+                        BBCommonStaticFunctions.fileDelete(OneMilionJackPot.fileContainerStars);
                     }
                     SceneManager.LoadScene(SceneManager.GetActiveScene().name);
                     break;
@@ -481,13 +481,13 @@ public class TennesseeMainMenuController : MonoBehaviour
 
             case "ButtonResetJackPot":
                 {
-                    if (BBCommonStaticFunctions.fileExists("ckjp"))
+                    if (BBCommonStaticFunctions.fileExists(OneMilionJackPot.fileContainer))
                     {
-                        BBCommonStaticFunctions.fileDelete("ckjp");
+                        BBCommonStaticFunctions.fileDelete(OneMilionJackPot.fileContainer);
                     }
-                    if (BBCommonStaticFunctions.fileExists("ckjp_star"))
+                    if (BBCommonStaticFunctions.fileExists(OneMilionJackPot.fileContainerStars))
                     {
-                        BBCommonStaticFunctions.fileDelete("ckjp_star");
+                        BBCommonStaticFunctions.fileDelete(OneMilionJackPot.fileContainerStars);
                     }
                     break;
                 }
