@@ -841,9 +841,9 @@ public class OneMilionJackPot : MonoBehaviour {
 		int starsNumber = 0;
 
 		if (BBCommonStaticFunctions.fileExists (fileContainerStars)) {
-			List<string> tempMedals = BBCommonStaticFunctions.getStringList (fileContainerStars, true);
+			List<string> tempStars = BBCommonStaticFunctions.getStringList (fileContainerStars, true);
 
-			starsNumber = tempMedals.Count;
+			starsNumber = tempStars.Count;
 		}
 
 		return starsNumber;
