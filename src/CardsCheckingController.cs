@@ -733,8 +733,7 @@ public class CardsCheckingController : MonoBehaviour
 			}
 			// Walks upward from the lowest rank. On a gap it moves the start to the next sorted
 			// card and rebuilds. The walk ends once checkForNumber consecutive ranks are collected
-			// or the cards run out. The i++ can run past the end of allOrdered if no run is ever
-			// completed.
+			// or the cards run out; then the last, shorter run is returned.
 			int i = 0;
 			float start = allOrdered[i].cardValue.y;
 			bool restart = true;
@@ -755,6 +754,8 @@ public class CardsCheckingController : MonoBehaviour
 					else
 					{
 						i++;
+						if (i == allOrdered.Count)
+							break;
 						start = allOrdered[i].cardValue.y;
 						restart = true;
 						break;

@@ -88,6 +88,13 @@ public class RulesTests
         Assert.Equal(5, result.winningCardsList.Count);
     }
 
+    [Fact]
+    public void ARankSequenceStartsAgainAfterAGapAndEndsWhenTheCardsRunOut()
+    {
+        Assert.Equal(new List<int> { 5, 6 }, Checker().getListOfRankSequence(Cards("3h 5s 6c"), 2, 13));
+        Assert.Equal(new List<int> { 7 }, Checker().getListOfRankSequence(Cards("3h 7s"), 2, 13));
+    }
+
     // ---- blinds --------------------------------------------------------------------------------
 
     [Theory]
