@@ -909,6 +909,27 @@ public class LeaderBoardsController : MonoBehaviour {
 
                 }
                 break;
+            case TotWinningType._10_000_000_000:
+                if (PlayerPrefs.HasKey("BEST_TOTAL_WINNING_10000"))
+                {
+                    tmpBest = PlayerPrefs.GetFloat("BEST_TOTAL_WINNING_10000");
+                    if (toAdd > tmpBest)
+                    {
+                        tmpBest = toAdd;
+                        PlayerPrefs.SetFloat("BEST_TOTAL_WINNING_10000", tmpBest);
+                    }
+                    else
+                    {
+                        tmpRet = false;
+                    }
+                }
+                else
+                {
+                    tmpBest = toAdd;
+                    PlayerPrefs.SetFloat("BEST_TOTAL_WINNING_10000", tmpBest);
+
+                }
+                break;
         }
         return tmpRet;
     }
@@ -1000,6 +1021,8 @@ public class LeaderBoardsController : MonoBehaviour {
                         table = "tot_Winning_3";
                         break;
                     case TotWinningType._10_000_000_000:
+                        valueToInsert = PlayerPrefs.GetFloat("BEST_TOTAL_WINNING_10000").ToString();
+                        table = "tot_Winning_4";
                         break;
                 }
 

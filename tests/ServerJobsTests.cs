@@ -94,6 +94,20 @@ public class ServerJobsTests
     }
 
     [Fact]
+    public void AWinAtTheTopTablePostsItsBestTotalWinning()
+    {
+        Session s = new Session(online: true, seed: 3).LoggedIn(NewNick());
+        PlayerPrefs.SetFloat("PLAYER_COINS", 20000000);
+        s.Run("wait 1", "click ButtonPlayFreePlay_10000K", "wait 3", "click ButtonPlayFromPlayerAvatarChoice", "click ToggleCrazyHands",
+              "click ButtonPlayFromGameTypeChoice", "wait 3", "click ButtonPopUpStartGameHandOK");
+        string played = s.PlayUntil(o => o.Contains("TotalWinning)ie_saveLeaderBoardData"), 60,
+                                    "click ButtonPopUpMakeNormalBetSEE", "click ButtonDiscard_1", "click ButtonHelp_MenOver", "wait 2");
+        float best = PlayerPrefs.GetFloat("BEST_TOTAL_WINNING_10000");
+        Assert.True(best > 0);
+        Assert.Contains("table : tot_Winning_4 valueToInsert : " + best + " ", played);
+    }
+
+    [Fact]
     public void LeaderBoardWithoutServerSaysItCannotConnect()
     {
         Session s = new Session().LoggedIn();
